@@ -1,0 +1,1325 @@
+internal partial class Module1
+{
+    [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
+    internal static bool IsDllMainReasonSet()
+    {
+        int reasonSet;
+        if (__native_dllmain_reason == uint.MaxValue)
+        {
+            reasonSet = 0;
+        }
+        else
+        {
+            reasonSet = 1;
+        }
+        return (byte)reasonSet != 0;
+    }
+
+    [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
+    internal static bool IsDllMainProcessAttach()
+    {
+        return (byte)(__native_dllmain_reason == 1u ? 1 : 0) != 0;
+    }
+
+    [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
+    internal static bool IsDllMainProcessDetach()
+    {
+        return (byte)(__native_dllmain_reason == 0u ? 1 : 0) != 0;
+    }
+
+    [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
+    internal static bool IsVcclrReasonSet()
+    {
+        int reasonSet;
+        if (__native_vcclrit_reason == uint.MaxValue)
+        {
+            reasonSet = 0;
+        }
+        else
+        {
+            reasonSet = 1;
+        }
+        return (byte)reasonSet != 0;
+    }
+
+    [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
+    internal static bool IsDllMainReasonOther()
+    {
+        int result;
+        int dllMainSet;
+        if (__native_dllmain_reason == uint.MaxValue)
+        {
+            dllMainSet = 0;
+        }
+        else
+        {
+            dllMainSet = 1;
+        }
+        if ((byte)dllMainSet == 0)
+        {
+            result = 1;
+        }
+        else
+        {
+            int vcclrSet;
+            if (__native_vcclrit_reason == uint.MaxValue)
+            {
+                vcclrSet = 0;
+            }
+            else
+            {
+                vcclrSet = 1;
+            }
+            if ((byte)vcclrSet != 0)
+            {
+                result = 1;
+            }
+            else
+            {
+                int otherReason;
+                if ((byte)(__native_dllmain_reason == 1u ? 1 : 0) == 0 && (byte)(__native_dllmain_reason == 0u ? 1 : 0) == 0)
+                {
+                    otherReason = 1;
+                }
+                else
+                {
+                    otherReason = 0;
+                }
+                result = otherReason;
+            }
+        }
+        return (byte)result != 0;
+    }
+
+    internal unsafe static int KeepCookieAlive(void* cookie)
+    {
+        System.GC.KeepAlive((object)int.MaxValue);
+        return 0;
+    }
+
+    [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
+    internal static bool NeedsStartupCleanup()
+    {
+        int needsCleanup;
+        if ((HasPerProcessInit() && !perProcessInitialized) || (HasNativeInit() && !nativeInitialized && __native_startup_state == __enative_startup_state.__uninitialized))
+        {
+            // Cleanup is needed when a per-process init exists but has not run, or a native init
+            // exists, has not run and native startup is still uninitialized. Either unfinished
+            // start-up counts on its own.
+            needsCleanup = 1;
+        }
+        else
+        {
+            needsCleanup = 0;
+        }
+        return (byte)needsCleanup != 0;
+    }
+
+    [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
+    internal static bool IsModuleReady()
+    {
+        return moduleReady;
+    }
+
+    internal static void ResetDomainUnloadFlag()
+    {
+        progressLimit = 0;
+    }
+
+    internal static void ResetExitCallbackFlag()
+    {
+        progressCount = 0;
+    }
+
+    internal static void ResetLsFlag()
+    {
+        hasPendingState = false;
+    }
+
+    internal static void ResetLqState()
+    {
+        currentState = b.Progress.State.Uninitialized;
+    }
+
+    internal static void ResetLyState()
+    {
+        nextState = b.Progress.State.Uninitialized;
+    }
+
+    internal static void ResetMgState()
+    {
+        finalState = b.Progress.State.Uninitialized;
+    }
+
+    internal static void ResetLvState()
+    {
+        previousState = b.Progress.State.Uninitialized;
+    }
+
+    internal unsafe static void ReportAppDomainInitFailure(b.LanguageSupport* _this)
+    {
+        SetGCHandleTarget((Slot*)_this, "The C++ module failed to load while attempting to initialize the default appdomain.\n");
+        InitializeDefaultDomain();
+    }
+
+    [System.Diagnostics.DebuggerStepThrough]
+    internal unsafe static void RegisterUnloadEvents(b.LanguageSupport* _this)
+    {
+        SetGCHandleTarget((Slot*)_this, "The C++ module failed to load during registration for the unload events.\n");
+        AddUnloadHandler(new System.EventHandler(OnDomainUnload));
+    }
+
+    internal static void InvokeAppExitCallback()
+    {
+        _app_exit_callback();
+    }
+
+    internal unsafe static int OnProcessExit(void* cookie)
+    {
+        _exit_callback();
+        // Clearing the per-process flag right after the exit callback lets a later start-up run
+        // the per-process init again instead of treating it as done.
+        perProcessInitialized = false;
+        // The C runtime is torn down only when this module started it from the constructor path;
+        // otherwise the native state is left as it was.
+        if (nativeInitializedFromConstructor)
+        {
+            _cexit();
+            // Native startup goes back to uninitialized after _cexit so that a new start-up sees a
+            // fresh state and NeedsStartupCleanup reports it correctly.
+            __native_startup_state = __enative_startup_state.__uninitialized;
+            nativeInitializedFromConstructor = false;
+        }
+        nativeInitialized = false;
+        return 0;
+    }
+
+    [System.Runtime.ConstrainedExecution.ReliabilityContract(System.Runtime.ConstrainedExecution.Consistency.WillNotCorruptState, System.Runtime.ConstrainedExecution.Cer.Success)]
+    [System.Runtime.ConstrainedExecution.PrePrepareMethod]
+    internal static void OnDomainUnload(object source, System.EventArgs arguments)
+    {
+        // Two gates apply here. A zero progressLimit turns the unload handler into a no-op, and
+        // the exchange on progressCount lets only the first caller through, so the callback runs
+        // at most once even if the unload event fires again.
+        if (progressLimit != 0 && System.Threading.Interlocked.Exchange(ref progressCount, 1) == 0)
+        {
+            // The decrement pairs with the increment in InitializeLanguageSupport. Only the caller
+            // that brings domainCount to zero tears down the default domain.
+            bool isLastDomain = System.Threading.Interlocked.Decrement(ref domainCount) == 0;
+            // The app exit callback runs before the default domain is uninitialized, so its
+            // handlers still have a live domain.
+            _app_exit_callback();
+            if ((byte)(isLastDomain ? 1 : 0) != 0)
+            {
+                UninitializeDefaultDomain();
+            }
+        }
+    }
+
+    [System.Diagnostics.DebuggerStepThrough]
+    [System.Runtime.ConstrainedExecution.ReliabilityContract(System.Runtime.ConstrainedExecution.Consistency.WillNotCorruptState, System.Runtime.ConstrainedExecution.Cer.Success)]
+    internal unsafe static void HandleInitException(b.LanguageSupport* _this, System.Exception innerException)
+    {
+        try
+        {
+            // This is the same decrement as on unload, because the count was already raised before
+            // the failing step. Without it domainCount would stay one too high and the last domain
+            // would never uninitialize the default domain.
+            bool isLastDomain = (byte)(System.Threading.Interlocked.Decrement(ref domainCount) == 0 ? 1 : 0) != 0;
+            InvokeAppExitCallback();
+            if (isLastDomain)
+            {
+                UninitializeDefaultDomain();
+            }
+        }
+        catch (System.Exception ex)
+        {
+            // A failure while undoing start-up is reported together with the original init
+            // exception, so neither is lost.
+            RaiseNestedLoadError(innerException, ex);
+        }
+        catch
+        {
+            // This branch catches non-Exception throws. A null second argument marks that no
+            // managed exception object was available.
+            RaiseNestedLoadError(innerException, null);
+        }
+    }
+
+    [System.Diagnostics.DebuggerStepThrough]
+    [System.Runtime.ConstrainedExecution.ReliabilityContract(System.Runtime.ConstrainedExecution.Consistency.WillNotCorruptState, System.Runtime.ConstrainedExecution.Cer.Success)]
+    internal unsafe static void InitializeLanguageSupport(b.LanguageSupport* _this)
+    {
+        bool countIncremented = false;
+        System.Runtime.CompilerServices.RuntimeHelpers.PrepareConstrainedRegions();
+        try
+        {
+            // The handle text is set before each stage so that LogError in the catch blocks
+            // reports the stage that failed. Later stages overwrite it with their own message.
+            SetGCHandleTarget((Slot*)_this, "The C++ module failed to load.\n");
+            System.Runtime.CompilerServices.RuntimeHelpers.PrepareConstrainedRegions();
+            // The increment sits in a finally under a constrained region so a thread abort cannot
+            // land between the increment and setting countIncremented. The two therefore always
+            // agree.
+            try
+            {
+            }
+            finally
+            {
+                System.Threading.Interlocked.Increment(ref domainCount);
+                countIncremented = true;
+            }
+            InitializeCore(_this);
+        }
+        catch (System.Exception ex)
+        {
+            // Cleanup is undone only when the increment took place, so domainCount is never
+            // decremented without a matching increment.
+            if (countIncremented)
+            {
+                HandleInitException(_this, ex);
+            }
+            // The message read here is whatever text the last SetGCHandleTarget stored before the
+            // failure.
+            LogError(GetGCHandleTarget((Slot*)_this), ex);
+        }
+        catch
+        {
+            if (countIncremented)
+            {
+                HandleInitException(_this, null);
+            }
+            LogError(GetGCHandleTarget((Slot*)_this), null);
+        }
+    }
+
+    internal unsafe static b.LanguageSupport* CreateLanguageSupport(b.LanguageSupport* _this)
+    {
+        AllocGCHandle((Slot*)_this);
+        return _this;
+    }
+
+    internal unsafe static void FreeLanguageSupport(b.LanguageSupport* _this)
+    {
+        FreeGCHandle((Slot*)_this);
+    }
+
+    [System.Diagnostics.DebuggerStepThrough]
+    internal unsafe static Slot* AllocGCHandle(Slot* _this)
+    {
+        // The handle starts with a null target; SetGCHandleTarget fills it in later. Its raw value
+        // is stored in the first eight bytes of the slot.
+        System.IntPtr target = (nint)System.Runtime.InteropServices.GCHandle.Alloc((object)null);
+        *(long*)_this = (long)target.ToPointer();
+        return _this;
+    }
+
+    [System.Diagnostics.DebuggerStepThrough]
+    internal unsafe static void FreeGCHandle(Slot* _this)
+    {
+        // The slot is zeroed after Free so that a stale handle value is not left in it.
+        // FreeGCHandle must not be called twice on the same slot, and no Get or Set call may
+        // follow it.
+        System.IntPtr target = new System.IntPtr(*(long*)_this);
+        ((System.Runtime.InteropServices.GCHandle)target).Free();
+        *(long*)_this = 0L;
+    }
+
+    [System.Diagnostics.DebuggerStepThrough]
+    internal unsafe static Slot* SetGCHandleTarget(Slot* _this, string value)
+    {
+        System.IntPtr target = new System.IntPtr(*(long*)_this);
+        System.Runtime.InteropServices.GCHandle handle = (System.Runtime.InteropServices.GCHandle)target;
+        handle.Target = value;
+        return _this;
+    }
+
+    internal unsafe static string GetGCHandleTarget(Slot* _this)
+    {
+        System.IntPtr target = new System.IntPtr(*(long*)_this);
+        // The cast assumes the target is a string or null, which holds while only
+        // SetGCHandleTarget writes to it.
+        return (string)((System.Runtime.InteropServices.GCHandle)target).Target;
+    }
+
+    [System.Runtime.CompilerServices.SpecialName]
+    internal unsafe static std._Container_base_aux* AssignContainerBase(std._Container_base_aux* _this, std._Container_base_aux* pcont)
+    {
+        return _this;
+    }
+
+    internal unsafe static void _AtModuleExit_m(delegate*<void> pf)
+    {
+        // A nonzero return means the function could not be added to the app-domain exit list. The
+        // process aborts rather than go on without that cleanup.
+        if (0 != _atexit_m_appdomain(pf))
+        {
+            abort();
+        }
+    }
+
+    internal unsafe static void _Fac_tidy_m()
+    {
+        std._Fac_node* node;
+        int flag;
+        bool flagSet = false;
+        flag = 0;
+        System.Runtime.CompilerServices.RuntimeHelpers.PrepareConstrainedRegions();
+        try
+        {
+            System.Runtime.CompilerServices.RuntimeHelpers.PrepareConstrainedRegions();
+            try
+            {
+            }
+            finally
+            {
+                SetDebugFlag(flag);
+                flagSet = true;
+            }
+            while (facetListHead != null)
+            {
+                node = facetListHead;
+                facetListHead = *(std._Fac_node**)facetListHead;
+                // Flag bit 1 makes DestroyFacNode free the node's memory as well as dispose it.
+                DestroyFacNode(node, 1u);
+            }
+        }
+        finally
+        {
+            if ((byte)((flagSet ? 1 : 0) != 0 ? 1 : 0) != 0)
+            {
+                SetTrapFlag(flag);
+            }
+        }
+    }
+
+    internal unsafe static void* DestroyFacNode(std._Fac_node* _this, uint __flags)
+    {
+        DisposeFacNode(_this);
+        if ((__flags & 1u) != 0u)
+        {
+            delete(_this);
+        }
+        void* result = _this;
+        return result;
+    }
+
+    [System.Runtime.CompilerServices.SpecialName]
+    internal unsafe static std.NativeBlock* AssignBb(std.NativeBlock* _this, std.NativeBlock* _Right)
+    {
+        return _this;
+    }
+
+    [System.Diagnostics.DebuggerStepThrough]
+    internal unsafe static System.ValueType GetStoredValue()
+    {
+        // A zero pointer means nothing is stored, and the method returns null.
+        if (0L != (long)(sbyte*)fiberPointer)
+        {
+            System.IntPtr value = new System.IntPtr(fiberPointer);
+            return (System.ValueType)System.Runtime.InteropServices.GCHandle.FromIntPtr(value);
+        }
+        return null;
+    }
+
+    [System.Diagnostics.DebuggerStepThrough]
+    internal unsafe static void SetStoredValue(object value)
+    {
+        fiberPointer = 0L;
+        StoreValue(value);
+    }
+
+    [System.Diagnostics.DebuggerStepThrough]
+    [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
+    internal static bool HasStoredValue()
+    {
+        int hasValue;
+        if (LoadStoredValue() == null)
+        {
+            hasValue = 0;
+        }
+        else
+        {
+            hasValue = 1;
+        }
+        return (byte)hasValue != 0;
+    }
+
+    [System.Diagnostics.DebuggerStepThrough]
+    internal unsafe static void EnterSyncScope()
+    {
+        // The first entry creates the lock object and resets the depth to zero. Nested entries
+        // only raise lockCount, so scopes must nest and each entry must be paired with one exit.
+        if (!HasStoredValue())
+        {
+            object obj = new object();
+            fiberPointer = 0L;
+            StoreValue(obj);
+            lockCount = 0;
+        }
+        lockCount++;
+    }
+
+    [System.Diagnostics.DebuggerStepThrough]
+    internal static void ExitSyncScope()
+    {
+        // The stored object is cleared only when the outermost scope exits. An extra exit would
+        // drive lockCount below zero and never clear it.
+        if (--lockCount == 0)
+        {
+            ClearStoredValue();
+        }
+    }
+
+    [System.Diagnostics.DebuggerStepThrough]
+    internal static void EnterMonitor()
+    {
+        // LoadStoredValue must return a non-null object here. Monitor.Enter throws on null, so
+        // EnterSyncScope has to run first.
+        System.Threading.Monitor.Enter(LoadStoredValue());
+    }
+
+    [System.Diagnostics.DebuggerStepThrough]
+    internal static void ExitMonitor()
+    {
+        System.Threading.Monitor.Exit(LoadStoredValue());
+    }
+
+    [System.Diagnostics.DebuggerStepThrough]
+    [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
+    internal static bool TryEnterMonitor()
+    {
+        // Monitor calls are skipped when no object is stored; the false result tells the caller no
+        // lock was taken or released.
+        bool result = false;
+        if (HasStoredValue())
+        {
+            System.Threading.Monitor.Enter(LoadStoredValue());
+            result = true;
+        }
+        return result;
+    }
+
+    [System.Diagnostics.DebuggerStepThrough]
+    [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
+    internal static bool TryExitMonitor()
+    {
+        bool result = false;
+        if (HasStoredValue())
+        {
+            System.Threading.Monitor.Exit(LoadStoredValue());
+            result = true;
+        }
+        return result;
+    }
+
+    [System.Diagnostics.DebuggerStepThrough]
+    [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
+    internal static bool EnterAndCheckStored()
+    {
+        EnterSyncScope();
+        return HasStoredValue();
+    }
+
+    [System.Diagnostics.DebuggerStepThrough]
+    internal static void LeaveSyncScope()
+    {
+        if (--lockCount == 0)
+        {
+            ClearStoredValue();
+        }
+    }
+
+    [System.Diagnostics.DebuggerStepThrough]
+    internal unsafe static int _initatexit_m()
+    {
+        bool expected = true;
+        int result = 0;
+        // The list is set up only when a stored value exists after entering the scope. Otherwise
+        // the method returns 0 and leaves the list unset.
+        if (EnterAndCheckStored() == expected)
+        {
+            // The 256 bytes hold 32 entries of eight bytes each, which matches exitListSize. Begin
+            // and end start out equal, so the list is empty.
+            System.IntPtr intPtr = System.Runtime.InteropServices.Marshal.AllocHGlobal(256);
+            // The stored begin pointer is encoded, so readers must decode it before use.
+            exitListBegin = (delegate*<void>*)_encode_pointer(intPtr.ToPointer());
+            exitListEnd = exitListBegin;
+            exitListSize = 32uL;
+            result = 1;
+        }
+        return result;
+    }
+
+    [System.Diagnostics.DebuggerStepThrough]
+    internal unsafe static int _initatexit_app_domain()
+    {
+        bool expected = true;
+        if (EnterAndCheckStored() == expected)
+        {
+            System.IntPtr intPtr = System.Runtime.InteropServices.Marshal.AllocHGlobal(256);
+            __onexitbegin_app_domain = (delegate*<void>*)_encode_pointer(intPtr.ToPointer());
+            __onexitend_app_domain = __onexitbegin_app_domain;
+            __exit_list_size_app_domain = 32uL;
+        }
+        // This method returns 1 even when the list was not allocated, unlike _initatexit_m.
+        return 1;
+    }
+
+    [System.Diagnostics.DebuggerStepThrough]
+    internal static System.ModuleHandle GetThisModuleHandle()
+    {
+        return typeof(b.ThisModule).Module.ModuleHandle;
+    }
+
+    [System.Diagnostics.DebuggerStepThrough]
+    internal unsafe static delegate*<void*> ResolveMethodPointer(delegate*<void*> methodToken)
+    {
+        System.ModuleHandle moduleHandle = GetThisModuleHandle();
+        // The function pointer's value is used as a metadata method token of this module, not as
+        // an address.
+        System.RuntimeMethodHandle runtimeMethodHandle = moduleHandle.ResolveMethodHandle((int)(nint)methodToken);
+        System.IntPtr functionPointer = runtimeMethodHandle.GetFunctionPointer();
+        return (delegate*<void*>)functionPointer.ToPointer();
+    }
+
+    internal unsafe static void DisposeD3DModel(D3DModel* _this)
+    {
+        DestroyD3DModel(_this);
+    }
+
+    internal unsafe static D3DXVECTOR3* AssignVector3(D3DXVECTOR3* _this)
+    {
+        return _this;
+    }
+
+    internal unsafe static void SetSceneDevice(D3DScene* _this, IDirect3DDevice9** g_pDEV)
+    {
+        *(long*)_this = (long)(sbyte*)g_pDEV;
+    }
+
+    internal unsafe static void* DeleteD3DModel(D3DModel* _this, uint __flags)
+    {
+        DisposeD3DModel(_this);
+        if ((__flags & 1u) != 0u)
+        {
+            delete(_this);
+        }
+        void* result = _this;
+        return result;
+    }
+
+    internal unsafe static HologramFieldLib.SceneComponent** GetSceneComponents(std.SceneComponentMutableIterator* _this)
+    {
+        HologramFieldLib.SceneComponent** result = GetSceneIteratorPointer((std.SceneComponentIterator*)_this);
+        return result;
+    }
+
+    internal unsafe static std.ModelIterator* InitContainerBase(std.ModelIterator* _this)
+    {
+        InitModelIterator((std.ModelConstIterator*)_this);
+        return _this;
+    }
+
+    internal unsafe static D3DModel** GetModelsStorage(std.ModelIterator* _this)
+    {
+        D3DModel** result = GetModelIteratorPointer((std.ModelConstIterator*)_this);
+        return result;
+    }
+
+    [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
+    internal unsafe static bool IsDifferentPosition(std.ModelConstIterator* _this, std.ModelConstIterator* _Right)
+    {
+        int different;
+        if (!ModelIteratorsEqual(_this, _Right))
+        {
+            different = 1;
+        }
+        else
+        {
+            different = 0;
+        }
+        bool result = different != 0;
+        return result;
+    }
+
+    internal unsafe static void ResetEmptyList(std.EmptyList* _this)
+    {
+        ResetEmptyListBase((std.EmptyListBase*)_this);
+    }
+
+    internal unsafe static std.SceneComponentMutableIterator* ResetContainer(std.SceneComponentMutableIterator* _this)
+    {
+        ResetSceneIterator((std.SceneComponentIterator*)_this);
+        std.SceneComponentMutableIterator* result = _this;
+        return result;
+    }
+
+    internal unsafe static std.NativeBlock2* GetAllocator(std.NativeBlock2* _this)
+    {
+        return _this;
+    }
+
+    [System.Runtime.CompilerServices.SpecialName]
+    internal unsafe static std.NativeBlock2* GetAllocator(std.NativeBlock2* _this, std.NativeBlock2* _Other)
+    {
+        return _this;
+    }
+
+    internal unsafe static void DeallocateModels(std.NativeBlock2* _this, D3DModel** _Ptr, ulong _Count)
+    {
+        delete((void*)_Ptr);
+    }
+
+    internal unsafe static std.ModelIterator* InitContainerBase(std.ModelIterator* _this, D3DModel** _First, std._Container_base_aux* _Pvector)
+    {
+        InitModelIterator((std.ModelConstIterator*)_this, _First, _Pvector);
+        return _this;
+    }
+
+    internal unsafe static std.ModelIterator* ClearVectorBase(std.ModelIterator* _this)
+    {
+        ResetModelIterator((std.ModelConstIterator*)_this);
+        std.ModelIterator* result = _this;
+        return result;
+    }
+
+    internal unsafe static std.ModelIteratorHolder* ResetIteratorBase(std.ModelIteratorHolder* _this)
+    {
+        ResetIteratorEo((std.ModelIteratorHolderBase*)_this);
+        return _this;
+    }
+
+    internal unsafe static std.ModelIteratorHolderBase* ResetIteratorEo(std.ModelIteratorHolderBase* _this)
+    {
+        ResetIteratorBaseAux((std._Iterator_base_aux*)_this);
+        return _this;
+    }
+
+    internal unsafe static D3DModel** AllocateModels(std.NativeBlock2* _this, ulong _Count)
+    {
+        D3DModel** result = AllocateModelArray(_Count, 0L);
+        return result;
+    }
+
+    internal unsafe static std.ModelIterator* OffsetIterator(std.ModelIterator* _this, long _Off)
+    {
+        OffsetModelIterator((std.ModelConstIterator*)_this, _Off);
+        std.ModelIterator* result = _this;
+        return result;
+    }
+
+    internal unsafe static ulong GetMaxSize(std.NativeBlock2* _this)
+    {
+        // This value is 2^61 − 1, the largest element count whose byte size, at eight bytes per
+        // pointer, still fits in 64 bits. The branch to 1 can never be taken.
+        ulong value = 2305843009213693951uL;
+        ulong result;
+        if (0uL < value)
+        {
+            result = value;
+        }
+        else
+        {
+            result = 1uL;
+        }
+        return result;
+    }
+
+    internal unsafe static std.ContainerBase* AssignIteratorTag(std.ContainerBase* _this, std.NativeBlock2* _Al)
+    {
+        return _this;
+    }
+
+    internal unsafe static D3DModel** GetUncheckedBase(D3DModel*** _It)
+    {
+        D3DModel** result = GetUncheckedBase(_It, default(std._Unchanged_checked_iterator_base_type_tag));
+        return result;
+    }
+
+    internal unsafe static std.random_access_iterator_tag* GetRandomAccessTag(std.random_access_iterator_tag* __retval, D3DModel*** _First, D3DModel*** _Last)
+    {
+        std.random_access_iterator_tag* result = __retval;
+        return result;
+    }
+
+    internal unsafe static std._Scalar_ptr_iterator_tag GetScalarPtrTag(D3DModel*** _Out, D3DModel*** _Other)
+    {
+        std._Scalar_ptr_iterator_tag result;
+        result = default(std._Scalar_ptr_iterator_tag);
+        return result;
+    }
+
+    internal unsafe static void FinalizeModelRange(D3DModel** _First, D3DModel** _Last, std.NativeBlock2* _Al, std._Scalar_ptr_iterator_tag _Tag)
+    {
+    }
+
+    internal unsafe static void FillModels(D3DModel** _First, ulong _Count, D3DModel** _Val, std.NativeBlock2* _Al, std._Scalar_ptr_iterator_tag _Tag, std._Range_checked_iterator_tag _RangeTag)
+    {
+        FillModelArray(_First, _Count, _Val);
+    }
+
+    internal unsafe static std._Undefined_move_tag GetUndefinedMoveTag(D3DModel*** _It)
+    {
+        std._Undefined_move_tag result;
+        result = default(std._Undefined_move_tag);
+        return result;
+    }
+
+    internal unsafe static D3DModel** GetUncheckedBase(D3DModel*** _It, std._Unchanged_checked_iterator_base_type_tag _Tag)
+    {
+        D3DModel** result = *_It;
+        return result;
+    }
+
+    internal unsafe static D3DModel** MoveModels(D3DModel** _First, D3DModel** _Last, D3DModel** _Dest, std.NativeBlock2* _Al, std._Undefined_move_tag _MoveTag, std._Range_checked_iterator_tag _RangeTag)
+    {
+        D3DModel** result = MoveModelArray(_First, _Last, _Dest, _Al);
+        return result;
+    }
+
+    internal unsafe static std.random_access_iterator_tag* GetRandomAccessTagFor(std.random_access_iterator_tag* __retval, D3DModel*** _It)
+    {
+        std.random_access_iterator_tag* result = __retval;
+        return result;
+    }
+
+    internal unsafe static std._Aux_cont* SetAuxContainer(std._Aux_cont* _this, std._Container_base_aux* _Pcont)
+    {
+        *(long*)_this = (long)(sbyte*)_Pcont;
+        return _this;
+    }
+
+    internal unsafe static void delete(void* _Val, void* _Where)
+    {
+    }
+
+    internal unsafe static std._Aux_cont* AllocateAuxCont(std.ContainerBase* _this, ulong _Count)
+    {
+        std._Aux_cont* result = AllocateAuxContArray(_Count, 0L);
+        return result;
+    }
+
+    internal unsafe static void* AllocatePlacement(ulong _Size, void* _Where)
+    {
+        void* result = _Where;
+        return result;
+    }
+
+    internal unsafe static std._Container_base_aux* AssignContainerBase(std._Container_base_aux* _this)
+    {
+        return _this;
+    }
+
+    internal unsafe static void DeallocateAuxCont(std.ContainerBase* _this, std._Aux_cont* _Ptr, ulong _Count)
+    {
+        delete((void*)_Ptr);
+    }
+
+    internal unsafe static void ResetContainerBase(std._Container_base_aux* _this)
+    {
+    }
+
+    internal unsafe static std._Container_base_aux* GetContainerBase(std._Aux_cont* _this)
+    {
+        std._Container_base_aux* result = *(std._Container_base_aux**)_this;
+        return result;
+    }
+
+    [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
+    internal unsafe static bool HasIteratorBase(std._Iterator_base_aux* _this)
+    {
+        int hasContainer;
+        // A zero first field means the iterator is attached to no container.
+        if (*(long*)_this != 0L)
+        {
+            hasContainer = 1;
+        }
+        else
+        {
+            hasContainer = 0;
+        }
+        bool result = hasContainer != 0;
+        return result;
+    }
+
+    [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
+    internal unsafe static bool IteratorsEqual(std._Iterator_base_aux* _this, std._Iterator_base_aux* _Other)
+    {
+        int equal;
+        // Two iterators are equal when their first fields hold the same container pointer. Their
+        // positions are not compared here.
+        if (*(long*)_this == *(long*)_Other)
+        {
+            equal = 1;
+        }
+        else
+        {
+            equal = 0;
+        }
+        bool result = equal != 0;
+        return result;
+    }
+
+    [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
+    internal unsafe static bool IsDifferentCx(std.SceneComponentIterator* _this, std.SceneComponentIterator* _Right)
+    {
+        int different;
+        if (!SceneIteratorsEqual(_this, _Right))
+        {
+            different = 1;
+        }
+        else
+        {
+            different = 0;
+        }
+        bool result = different != 0;
+        return result;
+    }
+
+    internal unsafe static std._Iterator_base_aux* ResetIteratorBaseAux(std._Iterator_base_aux* _this)
+    {
+        *(long*)_this = 0L;
+        return _this;
+    }
+
+    internal unsafe static std.SceneIteratorHolderBase* ResetIteratorEr(std.SceneIteratorHolderBase* _this)
+    {
+        ResetIteratorBaseAux((std._Iterator_base_aux*)_this);
+        return _this;
+    }
+
+    internal unsafe static std.SceneIteratorHolder* ResetIteratorEs(std.SceneIteratorHolder* _this)
+    {
+        ResetIteratorEr((std.SceneIteratorHolderBase*)_this);
+        return _this;
+    }
+
+    internal unsafe static void CopyIteratorBase(std._Iterator_base_aux* _this, std._Container_base_aux* _Pcont)
+    {
+        *(long*)_this = *(long*)_Pcont;
+    }
+
+    internal unsafe static std.SceneComponentMutableIterator* InitSceneComponents(std.SceneComponentMutableIterator* _this, HologramFieldLib.SceneComponent** _Ptr, std._Container_base_aux* _Pvector)
+    {
+        InitSceneIterator((std.SceneComponentIterator*)_this, _Ptr, _Pvector);
+        return _this;
+    }
+
+    internal unsafe static void SetDeviceOffset(DXDevice* _this, float x, float y, float z)
+    {
+    }
+
+    internal static float sin(float _X)
+    {
+        float result = sinf(_X);
+        return result;
+    }
+
+    internal static float cos(float _X)
+    {
+        float result = cosf(_X);
+        return result;
+    }
+
+    internal unsafe static D3DXMATRIX* AssignMatrix(D3DXMATRIX* _this)
+    {
+        return _this;
+    }
+
+    internal unsafe static _D3DXMATRIXA16* AssignMatrixA16(_D3DXMATRIXA16* _this)
+    {
+        AssignMatrix((D3DXMATRIX*)_this);
+        return _this;
+    }
+
+    internal static float tan(float _X)
+    {
+        float result = tanf(_X);
+        return result;
+    }
+
+    internal unsafe static void* DeleteMaterialComponent(HologramFieldLib.MaterialComponent* _this, uint __flags)
+    {
+        ResetMaterial(_this);
+        if ((__flags & 1u) != 0u)
+        {
+            delete(_this);
+        }
+        void* result = _this;
+        return result;
+    }
+
+    internal unsafe static void* DeleteD3DScene(D3DScene* _this, uint __flags)
+    {
+        DisposeD3DScene(_this);
+        if ((__flags & 1u) != 0u)
+        {
+            delete(_this);
+        }
+        void* result = _this;
+        return result;
+    }
+
+    internal unsafe static HologramFieldLib.TextureImage** GetTextureImages(std.TextureImageMutableIterator* _this)
+    {
+        HologramFieldLib.TextureImage** result = GetTextureIteratorPointer((std.TextureImageIterator*)_this);
+        return result;
+    }
+
+    internal unsafe static std.SceneComponentMutableIterator* ClearSceneComponents(std.SceneComponentMutableIterator* _this)
+    {
+        InitSceneIterator((std.SceneComponentIterator*)_this);
+        return _this;
+    }
+
+    internal unsafe static long GetIteratorDistance(std.SceneComponentMutableIterator* _this, std.SceneComponentIterator* _Right)
+    {
+        long result = GetSceneIteratorDistance((std.SceneComponentIterator*)_this, _Right);
+        return result;
+    }
+
+    internal unsafe static HologramFieldLib.MaterialComponent** GetMaterialComponents(std.MaterialComponentMutableIterator* _this)
+    {
+        HologramFieldLib.MaterialComponent** result = GetMaterialIteratorPointer((std.MaterialComponentIterator*)_this);
+        return result;
+    }
+
+    internal unsafe static std.TextureImageMutableIterator* ResetTextureImageVector(std.TextureImageMutableIterator* _this)
+    {
+        ResetTextureIterator((std.TextureImageIterator*)_this);
+        std.TextureImageMutableIterator* result = _this;
+        return result;
+    }
+
+    internal unsafe static std.SceneComponentMutableIterator* OffsetSceneIterator(std.SceneComponentMutableIterator* _this, long _Off)
+    {
+        OffsetSceneIteratorCore((std.SceneComponentIterator*)_this, _Off);
+        std.SceneComponentMutableIterator* result = _this;
+        return result;
+    }
+
+    internal unsafe static std.MaterialComponentMutableIterator* ResetMaterialVector(std.MaterialComponentMutableIterator* _this)
+    {
+        ResetMaterialIterator((std.MaterialComponentIterator*)_this);
+        std.MaterialComponentMutableIterator* result = _this;
+        return result;
+    }
+
+    internal unsafe static void CleanupWaveField(HologramFieldLib.WaveFieldComponent* _this)
+    {
+        DisposeSceneComponent((HologramFieldLib.SceneComponent*)_this);
+    }
+
+    internal unsafe static void* DeleteWaveFieldComponent(HologramFieldLib.WaveFieldComponent* _this, uint __flags)
+    {
+        CleanupWaveField(_this);
+        if ((__flags & 1u) != 0u)
+        {
+            delete(_this);
+        }
+        void* result = _this;
+        return result;
+    }
+
+    internal unsafe static void* DeletePolygonMeshComponent(HologramFieldLib.PolygonMeshComponent* _this, uint __flags)
+    {
+        DisposePolygonMesh(_this);
+        if ((__flags & 1u) != 0u)
+        {
+            delete(_this);
+        }
+        void* result = _this;
+        return result;
+    }
+
+    internal unsafe static void CleanupPicture(HologramFieldLib.PictureComponent* _this)
+    {
+        DisposeSceneComponent((HologramFieldLib.SceneComponent*)_this);
+    }
+
+    internal unsafe static void* DeletePictureComponent(HologramFieldLib.PictureComponent* _this, uint __flags)
+    {
+        CleanupPicture(_this);
+        if ((__flags & 1u) != 0u)
+        {
+            delete(_this);
+        }
+        void* result = _this;
+        return result;
+    }
+
+    internal unsafe static HologramFieldLib.WaveFieldComponent* AssignWaveFieldComponent(HologramFieldLib.WaveFieldComponent* _this, HologramFieldLib.WaveFieldComponent* _Right)
+    {
+        AssignSceneComponent((HologramFieldLib.SceneComponent*)_this, (HologramFieldLib.SceneComponent*)_Right);
+        HologramFieldLib.WaveFieldComponent* result = _this;
+        return result;
+    }
+
+    internal unsafe static WaveFieldLib.RMatrix* CreateRotationZMatrix(double tz)
+    {
+        // The Z rotation uses the negated angle. A call with 0.5 builds the matrix for −0.5, so
+        // the turn runs opposite to the sign given.
+        WaveFieldLib.RMatrix* result = CreateRotationMatrix(-tz);
+        return result;
+    }
+
+    internal unsafe static WaveFieldLib.RMatrix* CreateRotationYMatrix(double ty)
+    {
+        // The Y angle is negated before it is passed on, as for Z.
+        WaveFieldLib.RMatrix* result = CreateScaleMatrix(-ty);
+        return result;
+    }
+
+    internal unsafe static WaveFieldLib.RMatrix* CreateRotationXMatrix(double tx)
+    {
+        // The X angle is negated before it is passed on, as for Z.
+        WaveFieldLib.RMatrix* result = CreateTranslationMatrix(-tx);
+        return result;
+    }
+
+    internal unsafe static WaveFieldLib.StopWatch* ResetStopWatch(WaveFieldLib.StopWatch* _this)
+    {
+        InitStopWatch(_this);
+        return _this;
+    }
+
+    internal unsafe static std.random_access_iterator_tag* GetTextureRandomAccessTag(std.random_access_iterator_tag* __retval, HologramFieldLib.TextureImage*** _First, HologramFieldLib.TextureImage*** _Last)
+    {
+        std.random_access_iterator_tag* result = __retval;
+        return result;
+    }
+
+    internal unsafe static void FinalizeTextureRange(HologramFieldLib.TextureImage** _First, HologramFieldLib.TextureImage** _Last, std.NativeThunk3* _Al, std._Scalar_ptr_iterator_tag _Tag)
+    {
+    }
+
+    internal unsafe static void DeallocateTextureImages(std.NativeThunk3* _this, HologramFieldLib.TextureImage** _Ptr, ulong _Count)
+    {
+        delete((void*)_Ptr);
+    }
+
+    internal unsafe static ulong GetTextureMaxSize(std.NativeThunk3* _this)
+    {
+        // This is the same limit as GetMaxSize: 2^61 − 1 pointer-sized entries, so count × 8 does
+        // not overflow.
+        ulong value = 2305843009213693951uL;
+        ulong result;
+        if (0uL < value)
+        {
+            result = value;
+        }
+        else
+        {
+            result = 1uL;
+        }
+        return result;
+    }
+
+    internal unsafe static HologramFieldLib.TextureImage** AllocateTextureImages(std.NativeThunk3* _this, ulong _Count)
+    {
+        HologramFieldLib.TextureImage** result = AllocateTextureArray(_Count, 0L);
+        return result;
+    }
+
+    internal unsafe static std._Scalar_ptr_iterator_tag GetScalarTextureTag(HologramFieldLib.TextureImage*** _Out, HologramFieldLib.TextureImage*** _Other)
+    {
+        std._Scalar_ptr_iterator_tag result;
+        result = default(std._Scalar_ptr_iterator_tag);
+        return result;
+    }
+
+    internal unsafe static HologramFieldLib.TextureImage** GetUncheckedTextureBase(HologramFieldLib.TextureImage*** _It, std._Unchanged_checked_iterator_base_type_tag _Tag)
+    {
+        HologramFieldLib.TextureImage** result = *_It;
+        return result;
+    }
+
+    internal unsafe static HologramFieldLib.TextureImage** GetUncheckedTextureBase(HologramFieldLib.TextureImage*** _It)
+    {
+        HologramFieldLib.TextureImage** result = GetUncheckedTextureBase(_It, default(std._Unchanged_checked_iterator_base_type_tag));
+        return result;
+    }
+
+    [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
+    internal unsafe static bool IsDifferentMaterial(std.MaterialComponentIterator* _this, std.MaterialComponentIterator* _Right)
+    {
+        int different;
+        if (!MaterialIteratorsEqual(_this, _Right))
+        {
+            different = 1;
+        }
+        else
+        {
+            different = 0;
+        }
+        bool result = different != 0;
+        return result;
+    }
+
+    internal unsafe static std.MaterialIteratorHolderBase* ResetIteratorHg(std.MaterialIteratorHolderBase* _this)
+    {
+        ResetIteratorBaseAux((std._Iterator_base_aux*)_this);
+        return _this;
+    }
+
+    internal unsafe static std.MaterialIteratorHolder* ResetIteratorHh(std.MaterialIteratorHolder* _this)
+    {
+        ResetIteratorHg((std.MaterialIteratorHolderBase*)_this);
+        return _this;
+    }
+
+    internal unsafe static std.MaterialComponentMutableIterator* InitMaterialComponents(std.MaterialComponentMutableIterator* _this, HologramFieldLib.MaterialComponent** _Ptr, std._Container_base_aux* _Pvector)
+    {
+        InitMaterialIterator((std.MaterialComponentIterator*)_this, _Ptr, _Pvector);
+        return _this;
+    }
+
+    [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
+    internal unsafe static bool IsDifferentTextureImage(std.TextureImageIterator* _this, std.TextureImageIterator* _Right)
+    {
+        int different;
+        if (!TextureIteratorsEqual(_this, _Right))
+        {
+            different = 1;
+        }
+        else
+        {
+            different = 0;
+        }
+        bool result = different != 0;
+        return result;
+    }
+
+    internal unsafe static std.TextureIteratorHolderBase* ResetIteratorHi(std.TextureIteratorHolderBase* _this)
+    {
+        ResetIteratorBaseAux((std._Iterator_base_aux*)_this);
+        return _this;
+    }
+
+    internal unsafe static std.TextureIteratorHolder* ResetIteratorHj(std.TextureIteratorHolder* _this)
+    {
+        ResetIteratorHi((std.TextureIteratorHolderBase*)_this);
+        return _this;
+    }
+
+    internal unsafe static std.TextureImageMutableIterator* InitTextureImages(std.TextureImageMutableIterator* _this, HologramFieldLib.TextureImage** _Ptr, std._Container_base_aux* _Pvector)
+    {
+        InitTextureIterator((std.TextureImageIterator*)_this, _Ptr, _Pvector);
+        return _this;
+    }
+
+    [System.Runtime.CompilerServices.SpecialName]
+    internal unsafe static D3DXFLOAT16* AssignFloat16(D3DXFLOAT16* _this, D3DXFLOAT16* pOther)
+    {
+        *(ushort*)_this = *(ushort*)pOther;
+        return _this;
+    }
+
+    internal unsafe static void* DeleteTextureImage(HologramFieldLib.TextureImage* _this, uint __flags)
+    {
+        ReleaseTexture(_this);
+        if ((__flags & 1u) != 0u)
+        {
+            delete(_this);
+        }
+        void* result = _this;
+        return result;
+    }
+
+    internal unsafe static void LoadSceneFromFile(HologramFieldLib.SceneComponent* _this, sbyte* FilePath)
+    {
+    }
+
+    internal unsafe static void UnloadSceneComponent(HologramFieldLib.SceneComponent* _this)
+    {
+    }
+
+    internal unsafe static void* DeleteSceneComponent(HologramFieldLib.SceneComponent* _this, uint __flags)
+    {
+        DisposeSceneComponent(_this);
+        if ((__flags & 1u) != 0u)
+        {
+            delete(_this);
+        }
+        void* result = _this;
+        return result;
+    }
+
+    internal unsafe static PolygonSourceLib.GroupEntry* InitPolygonSource(PolygonSourceLib.GroupEntry* _this)
+    {
+        // The list starts with zero polygons.
+        InitPolygonList((std.PaddedRecordG*)_this, 0uL);
+        return _this;
+    }
+
+    [System.Runtime.CompilerServices.SpecialName]
+    internal unsafe static PolygonSourceLib.GroupEntry* AssignPolygonSource(PolygonSourceLib.GroupEntry* _this, PolygonSourceLib.GroupEntry* _Right)
+    {
+        InitPolygonList((std.PaddedRecordG*)_this, (std.PaddedRecordG*)_Right);
+        return _this;
+    }
+
+    internal unsafe static int GetPolygonCount(PolygonSourceLib.GroupEntry* _this)
+    {
+        // The size is narrowed to int, so a list holding more than int.MaxValue polygons would
+        // give a wrong count.
+        int result = (int)GetPolygonListSize((std.PaddedRecordG*)_this);
+        return result;
+    }
+
+    internal unsafe static int GetPolygonCountChecked(PolygonSourceLib.GroupEntry* _this)
+    {
+        int result = (int)GetPolygonListSize((std.PaddedRecordG*)_this);
+        return result;
+    }
+
+    internal unsafe static void AddPolygon(PolygonSourceLib.GroupEntry* _this, PolygonSourceLib.Polygon* _Val)
+    {
+        PushPolygon((std.PaddedRecordG*)_this, _Val);
+    }
+
+    internal unsafe static void ClearPolygons(PolygonSourceLib.GroupEntry* _this)
+    {
+        ClearPolygonList((std.PaddedRecordG*)_this);
+    }
+
+    internal unsafe static PolygonSourceLib.GroupEntry* AddVectorToPoints(PolygonSourceLib.GroupEntry* _this, WaveFieldLib.Vector* rhs)
+    {
+        // The count is read again on every pass, so the bound follows the list if its size
+        // changes. An empty source leaves the loop at once. The same holds for the two loops
+        // below.
+        for (int index = 0; index < GetPolygonCountChecked(_this); index++)
+        {
+            // Each polygon's points are moved by rhs in place, and the source itself is returned
+            // so calls can be chained.
+            AppendPoint((WaveFieldLib.PointArray*)GetPolygonAt((std.PaddedRecordG*)_this, (ulong)index), rhs);
+        }
+        PolygonSourceLib.GroupEntry* result = _this;
+        return result;
+    }
+
+    internal unsafe static PolygonSourceLib.GroupEntry* SubtractVectorFromPoints(PolygonSourceLib.GroupEntry* _this, WaveFieldLib.Vector* rhs)
+    {
+        for (int index = 0; index < GetPolygonCountChecked(_this); index++)
+        {
+            // Each polygon's points are changed by rhs in place through AddPointToArray. The
+            // source is returned for chaining.
+            AddPointToArray((WaveFieldLib.PointArray*)GetPolygonAt((std.PaddedRecordG*)_this, (ulong)index), rhs);
+        }
+        PolygonSourceLib.GroupEntry* result = _this;
+        return result;
+    }
+
+    internal unsafe static PolygonSourceLib.GroupEntry* MultiplyPointsByMatrix(PolygonSourceLib.GroupEntry* _this, WaveFieldLib.RMatrix* mat)
+    {
+        for (int index = 0; index < GetPolygonCountChecked(_this); index++)
+        {
+            // Each polygon's points are multiplied by mat in place. The order of polygons does not
+            // matter because each one is handled on its own.
+            MultiplyPointArray((WaveFieldLib.PointArray*)GetPolygonAt((std.PaddedRecordG*)_this, (ulong)index), mat);
+        }
+        PolygonSourceLib.GroupEntry* result = _this;
+        return result;
+    }
+}
