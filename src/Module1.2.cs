@@ -14,9 +14,9 @@ internal partial class Module1
         int i = 0;
         while (i < GetPolygonCountChecked(self))
         {
-            // The first index where PointArraysEqual returns true stops the scan and decides the
-            // result. Later entries are never compared.
-            if (PointArraysEqual((PointArray*)dgs((PaddedRecordG*)self, (ulong)i), (PointArray*)bvd((PaddedRecordG*)rhs, (ulong)i)))
+            // The first index where the point arrays differ stops the scan and decides the result.
+            // Later entries are never compared.
+            if (!PointArraysEqual((PointArray*)dgs((PaddedRecordG*)self, (ulong)i), (PointArray*)bvd((PaddedRecordG*)rhs, (ulong)i)))
             {
                 result = false;
                 break;
@@ -55,8 +55,8 @@ internal partial class Module1
         return self;
     }
     /// <summary>
-    /// Order matters here: bqn runs first, and the offset is then subtracted from whatever state
-    /// bqn leaves. Swapping the calls would apply the offset before that step.
+    /// Order matters here: bqn runs first, and the group is then moved by the offset from whatever
+    /// state bqn leaves. Swapping the calls would apply the offset before that step.
     /// </summary>
     internal static unsafe void ResetAndTranslate(GroupEntry* self, Vector* offset)
     {
@@ -317,7 +317,7 @@ internal partial class Module1
         {
             // The elements from self come from dgu and the ones from rhs from bvn; both are
             // indexed by the same i.
-            if (LineSegmentsEqual(dgu((PaddedRecordJ*)self, (ulong)i), bvn((PaddedRecordJ*)rhs, (ulong)i)))
+            if (!LineSegmentsEqual(dgu((PaddedRecordJ*)self, (ulong)i), bvn((PaddedRecordJ*)rhs, (ulong)i)))
             {
                 result = false;
                 break;
@@ -588,7 +588,7 @@ internal partial class Module1
         int i = 0;
         while (i < FaceSetSize(self))
         {
-            if (PointArraysEqual((PointArray*)dgq((PaddedRecordD*)self, (ulong)i), (PointArray*)but((PaddedRecordD*)rhs, (ulong)i)))
+            if (!PointArraysEqual((PointArray*)dgq((PaddedRecordD*)self, (ulong)i), (PointArray*)but((PaddedRecordD*)rhs, (ulong)i)))
             {
                 result = false;
                 break;

@@ -1090,16 +1090,16 @@ internal partial class Module1
         return result;
     }
 
-    internal unsafe static void FinalizeTextureRange(HologramFieldLib.TextureImage** _First, HologramFieldLib.TextureImage** _Last, std.NativeThunk3* _Al, std._Scalar_ptr_iterator_tag _Tag)
+    internal unsafe static void FinalizeTextureRange(HologramFieldLib.TextureImage** _First, HologramFieldLib.TextureImage** _Last, NativeThunk3* _Al, std._Scalar_ptr_iterator_tag _Tag)
     {
     }
 
-    internal unsafe static void DeallocateTextureImages(std.NativeThunk3* _this, HologramFieldLib.TextureImage** _Ptr, ulong _Count)
+    internal unsafe static void DeallocateTextureImages(NativeThunk3* _this, HologramFieldLib.TextureImage** _Ptr, ulong _Count)
     {
         delete((void*)_Ptr);
     }
 
-    internal unsafe static ulong GetTextureMaxSize(std.NativeThunk3* _this)
+    internal unsafe static ulong GetTextureMaxSize(NativeThunk3* _this)
     {
         // This is the same limit as GetMaxSize: 2^61 − 1 pointer-sized entries, so count × 8 does
         // not overflow.
@@ -1116,7 +1116,7 @@ internal partial class Module1
         return result;
     }
 
-    internal unsafe static HologramFieldLib.TextureImage** AllocateTextureImages(std.NativeThunk3* _this, ulong _Count)
+    internal unsafe static HologramFieldLib.TextureImage** AllocateTextureImages(NativeThunk3* _this, ulong _Count)
     {
         HologramFieldLib.TextureImage** result = AllocateTextureArray(_Count, 0L);
         return result;
@@ -1291,8 +1291,8 @@ internal partial class Module1
         // below.
         for (int index = 0; index < GetPolygonCountChecked(_this); index++)
         {
-            // Each polygon's points are moved by rhs in place, and the source itself is returned
-            // so calls can be chained.
+            // Each polygon's points are scaled per axis by rhs in place, and the source itself is
+            // returned so calls can be chained.
             AppendPoint((WaveFieldLib.PointArray*)GetPolygonAt((std.PaddedRecordG*)_this, (ulong)index), rhs);
         }
         PolygonSourceLib.GroupEntry* result = _this;
@@ -1303,7 +1303,7 @@ internal partial class Module1
     {
         for (int index = 0; index < GetPolygonCountChecked(_this); index++)
         {
-            // Each polygon's points are changed by rhs in place through AddPointToArray. The
+            // Each polygon's points are moved by rhs in place through AddPointToArray. The
             // source is returned for chaining.
             AddPointToArray((WaveFieldLib.PointArray*)GetPolygonAt((std.PaddedRecordG*)_this, (ulong)index), rhs);
         }

@@ -1,5 +1,7 @@
 using System;
+using System.Drawing;
 using System.IO;
+using System.Xml;
 using System.Xml.Serialization;
 
 /// <summary>
@@ -15,8 +17,10 @@ public class SettingData
     //OpenGLプレビュー画面高さ
     private int previewimageheight;
     //ホログラム枠の色
+    [XmlIgnore]
     public ValueType ColorHoloFrame;
     //背景色
+    [XmlIgnore]
     public ValueType ColorBG;
     //カメラの位置
     private float cameraposx, cameraposy, cameraposz;
@@ -54,8 +58,9 @@ public class SettingData
     public bool UseCommonShading;
     /// <summary>
     /// A raw pointer, so this class must be compiled with unsafe code enabled; XmlSerializer cannot
-    /// serialize pointer fields, and Save needs this field left out or ignored to work.
+    /// serialize pointer fields, so it is ignored and its values travel as the Shading* properties.
     /// </summary>
+    [XmlIgnore]
     public unsafe HologramFieldLib.Shading* InitShading;
 
     //プロパティ
@@ -153,6 +158,113 @@ public class SettingData
     {
         get { return hologramsegmy; }
         set { hologramsegmy = value; }
+    }
+
+    //色とシェーディングのXML用プロパティ
+    public int ColorHoloFrameArgb
+    {
+        get { return (ColorHoloFrame is Color) ? ((Color)ColorHoloFrame).ToArgb() : 0; }
+        set { ColorHoloFrame = Color.FromArgb(value); }
+    }
+    public int ColorBGArgb
+    {
+        get { return (ColorBG is Color) ? ((Color)ColorBG).ToArgb() : 0; }
+        set { ColorBG = Color.FromArgb(value); }
+    }
+    public unsafe int ShadingType
+    {
+        get { return GetShading()->type; }
+        set { GetShading()->type = value; }
+    }
+    public unsafe double ShadingLightX
+    {
+        get { return GetShading()->lightX; }
+        set { GetShading()->lightX = value; }
+    }
+    public unsafe double ShadingLightY
+    {
+        get { return GetShading()->lightY; }
+        set { GetShading()->lightY = value; }
+    }
+    public unsafe double ShadingLightZ
+    {
+        get { return GetShading()->lightZ; }
+        set { GetShading()->lightZ = value; }
+    }
+    public unsafe double ShadingEnvRate
+    {
+        get { return GetShading()->envRate; }
+        set { GetShading()->envRate = value; }
+    }
+    public unsafe double ShadingGamma
+    {
+        get { return GetShading()->gamma; }
+        set { GetShading()->gamma = value; }
+    }
+
+    /// <summary>
+    /// InitShading, allocated on first use
+    /// </summary>
+    public unsafe HologramFieldLib.Shading* GetShading()
+    {
+        if (InitShading == null)
+        {
+            InitShading = (HologramFieldLib.Shading*)Module1.NewBlock((ulong)sizeof(HologramFieldLib.Shading));
+        }
+        return InitShading;
+    }
+
+    /// <summary>
+    /// 既定値を設定する
+    /// </summary>
+    public void SetDefault()
+    {
+        PreviewImageWidth = 512;
+        PreviewImageHeight = 512;
+        ColorHoloFrame = Color.FromArgb(255, Color.White);
+        ColorBG = Color.FromArgb(255, Color.Black);
+        CameraPositionX = 0.0f;
+        CameraPositionY = 0.0f;
+        CameraPositionZ = 0.01f;
+        CameraLookAtX = 0.0f;
+        CameraLookAtY = 0.0f;
+        CameraLookAtZ = 0.0f;
+        SingleThreadPolygonNumber = 1000;
+        DiffuserSize = 1.0;
+        PolygonDiffractionRatio = 1.0;
+        PolygonCullingRate = 0.5;
+        HologramNx = 4096;
+        HologramNy = 4096;
+        HologramPx = 1000.0;
+        HologramPy = 1000.0;
+        HologramWaveLength = 632.8;
+        HologramSegMx = 2;
+        HologramSegMy = 2;
+        UseSwitchBack = false;
+        UseCommonShading = false;
+        ShadingType = 0;
+        ShadingLightX = 1.0;
+        ShadingLightY = -1.0;
+        ShadingLightZ = -1.0;
+        ShadingEnvRate = 0.5;
+        ShadingGamma = 0.5;
+    }
+
+    /// <summary>
+    /// Saveと同じ形式のXmlDocumentを返す
+    /// </summary>
+    public XmlDocument GetXmlDocument()
+    {
+        XmlDocument doc = null;
+        MemoryStream ms = null;
+        XmlSerializer xml = null;
+        doc = new XmlDocument();
+        ms = new MemoryStream();
+        xml = new System.Xml.Serialization.XmlSerializer(GetType());
+        xml.Serialize(ms, this);
+        ms.Position = 0;
+        doc.Load(ms);
+        return doc;
     }
 
     //XML保存

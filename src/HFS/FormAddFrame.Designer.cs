@@ -2271,7 +2271,7 @@ namespace HFS {
             this.buttonWFMaskFile.TabIndex = 0;
             this.buttonWFMaskFile.Text = "...";
             this.buttonWFMaskFile.UseVisualStyleBackColor = true;
-            this.buttonWFMaskFile.Click += new System.EventHandler(this.buttonOpenLWFile_Click);
+            this.buttonWFMaskFile.Click += new System.EventHandler(this.buttonWFMaskFile_Click);
             // 
             // label35
             // 

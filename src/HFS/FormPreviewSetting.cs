@@ -1670,6 +1670,105 @@ namespace HFS {
         }
         
         /// <summary>
+        /// Fills every control from the given settings; each value is clamped to its control's
+        /// range and a missing colour keeps the swatch as it is.
+        /// </summary>
+        private void AppSetDataToForm(SettingData data) {
+            this.SetClamped(this.numericUpDown_PreviewImageSizeW, data.PreviewImageWidth);
+            this.SetClamped(this.numericUpDown_PreviewImageSizeH, data.PreviewImageHeight);
+            if ((data.ColorBG is System.Drawing.Color)) {
+                this.pictureBox_BGColor.BackColor = ((System.Drawing.Color)(data.ColorBG));
+                this.numericUpDown_BGColorA.Value = ((System.Drawing.Color)(data.ColorBG)).A;
+            }
+            if ((data.ColorHoloFrame is System.Drawing.Color)) {
+                this.pictureBox_HoloFrameColor.BackColor = ((System.Drawing.Color)(data.ColorHoloFrame));
+                this.numericUpDown_HoloFrameA.Value = ((System.Drawing.Color)(data.ColorHoloFrame)).A;
+            }
+            this.textBox_CameraPositionX.Text = data.CameraPositionX.ToString();
+            this.textBox_CameraPositionY.Text = data.CameraPositionY.ToString();
+            this.textBox_CameraPositionZ.Text = data.CameraPositionZ.ToString();
+            this.textBox_CameraLookAtX.Text = data.CameraLookAtX.ToString();
+            this.textBox_CameraLookAtY.Text = data.CameraLookAtY.ToString();
+            this.textBox_CameraLookAtZ.Text = data.CameraLookAtZ.ToString();
+            this.textBox_LowPolygonNumber.Text = data.SingleThreadPolygonNumber.ToString();
+            this.SetClamped(this.numericUpDown_DiffuserSize, data.DiffuserSize);
+            this.SetClamped(this.numericUpDown_DiffractionRatioValue, data.PolygonDiffractionRatio);
+            this.SetClamped(this.numericUpDown_CullingRateValue, data.PolygonCullingRate);
+            this.checkBox_UseSwitchBack.Checked = data.UseSwitchBack;
+            this.SetClamped(this.numericUpDown_HologramNx, data.HologramNx);
+            this.SetClamped(this.numericUpDown_HologramNy, data.HologramNy);
+            this.SetClamped(this.numericUpDown_HologramPx, data.HologramPx);
+            this.SetClamped(this.numericUpDown_HologramPy, data.HologramPy);
+            this.SetClamped(this.numericUpDown_HologramWaveLength, data.HologramWaveLength);
+            this.SetClamped(this.numericUpDown_HologramSegMx, data.HologramSegMx);
+            this.SetClamped(this.numericUpDown_HologramSegMy, data.HologramSegMy);
+            this.checkboxUseCommonShading.Checked = data.UseCommonShading;
+            this.comboboxShadingType.SelectedIndex = System.Math.Max(0, System.Math.Min(2, data.ShadingType));
+            this.SetClamped(this.numShadingLightX, data.ShadingLightX);
+            this.SetClamped(this.numShadingLightY, data.ShadingLightY);
+            this.SetClamped(this.numShadingLightZ, data.ShadingLightZ);
+            this.SetClamped(this.numShadingEnvRate, data.ShadingEnvRate);
+            this.SetClamped(this.numShadingGamma, data.ShadingGamma);
+            this.textBox_SaveSettingFolder.Text = System.IO.Path.GetDirectoryName(System.Windows.Forms.Application.UserAppDataPath);
+        }
+        
+        private void SetClamped(System.Windows.Forms.NumericUpDown control, double value) {
+            control.Value = System.Math.Max(control.Minimum, System.Math.Min(control.Maximum, ((decimal)(value))));
+        }
+        
+        /// <summary>
+        /// Writes every control into AppSettingData. A camera or polygon-number text that does
+        /// not parse keeps the old value.
+        /// </summary>
+        private void SetAllParam() {
+            float tmpF = 0;
+            int tmpI = 0;
+            this.AppSettingData.PreviewImageWidth = ((int)(this.numericUpDown_PreviewImageSizeW.Value));
+            this.AppSettingData.PreviewImageHeight = ((int)(this.numericUpDown_PreviewImageSizeH.Value));
+            this.AppSettingData.ColorBG = this.pictureBox_BGColor.BackColor;
+            this.AppSettingData.ColorHoloFrame = this.pictureBox_HoloFrameColor.BackColor;
+            if (float.TryParse(this.textBox_CameraPositionX.Text, out tmpF)) {
+                this.AppSettingData.CameraPositionX = tmpF;
+            }
+            if (float.TryParse(this.textBox_CameraPositionY.Text, out tmpF)) {
+                this.AppSettingData.CameraPositionY = tmpF;
+            }
+            if (float.TryParse(this.textBox_CameraPositionZ.Text, out tmpF)) {
+                this.AppSettingData.CameraPositionZ = tmpF;
+            }
+            if (float.TryParse(this.textBox_CameraLookAtX.Text, out tmpF)) {
+                this.AppSettingData.CameraLookAtX = tmpF;
+            }
+            if (float.TryParse(this.textBox_CameraLookAtY.Text, out tmpF)) {
+                this.AppSettingData.CameraLookAtY = tmpF;
+            }
+            if (float.TryParse(this.textBox_CameraLookAtZ.Text, out tmpF)) {
+                this.AppSettingData.CameraLookAtZ = tmpF;
+            }
+            if (int.TryParse(this.textBox_LowPolygonNumber.Text, out tmpI)) {
+                this.AppSettingData.SingleThreadPolygonNumber = tmpI;
+            }
+            this.AppSettingData.DiffuserSize = ((double)(this.numericUpDown_DiffuserSize.Value));
+            this.AppSettingData.PolygonDiffractionRatio = ((double)(this.numericUpDown_DiffractionRatioValue.Value));
+            this.AppSettingData.PolygonCullingRate = ((double)(this.numericUpDown_CullingRateValue.Value));
+            this.AppSettingData.UseSwitchBack = this.checkBox_UseSwitchBack.Checked;
+            this.AppSettingData.HologramNx = ((int)(this.numericUpDown_HologramNx.Value));
+            this.AppSettingData.HologramNy = ((int)(this.numericUpDown_HologramNy.Value));
+            this.AppSettingData.HologramPx = ((double)(this.numericUpDown_HologramPx.Value));
+            this.AppSettingData.HologramPy = ((double)(this.numericUpDown_HologramPy.Value));
+            this.AppSettingData.HologramWaveLength = ((double)(this.numericUpDown_HologramWaveLength.Value));
+            this.AppSettingData.HologramSegMx = ((int)(this.numericUpDown_HologramSegMx.Value));
+            this.AppSettingData.HologramSegMy = ((int)(this.numericUpDown_HologramSegMy.Value));
+            this.AppSettingData.UseCommonShading = this.checkboxUseCommonShading.Checked;
+            this.AppSettingData.ShadingType = System.Math.Max(0, this.comboboxShadingType.SelectedIndex);
+            this.AppSettingData.ShadingLightX = ((double)(this.numShadingLightX.Value));
+            this.AppSettingData.ShadingLightY = ((double)(this.numShadingLightY.Value));
+            this.AppSettingData.ShadingLightZ = ((double)(this.numShadingLightZ.Value));
+            this.AppSettingData.ShadingEnvRate = ((double)(this.numShadingEnvRate.Value));
+            this.AppSettingData.ShadingGamma = ((double)(this.numShadingGamma.Value));
+        }
+        
+        /// <summary>
         /// Managed components are released only when disposing is true. The base class is disposed
         /// even if DisposeComponents throws.
         /// </summary>

@@ -487,5 +487,298 @@ namespace HFS
 
     }
 
+
+    /// <summary>
+    /// コントロールの値をHoloFieldに書き込む（nmはmに換算）
+    /// </summary>
+    private unsafe void UpdateFieldParam()
+    {
+      HoloField->wavelength = (double)numWaveLength.Value * 1e-9;
+      if (tabSamplingSetting.SelectedIndex == 0)
+      {
+        HoloField->seg = 0;
+        HoloField->nx = Math.Max(1, (int)Math.Round(numNx.Value));
+        HoloField->ny = Math.Max(1, (int)Math.Round(numNy.Value));
+        HoloField->px = (double)numPx.Value * 1e-9;
+        HoloField->py = (double)numPy.Value * 1e-9;
+      }
+      else
+      {
+        HoloField->seg = 1;
+        HoloField->nx = Math.Max(1, (int)Math.Round(numSegNx.Value));
+        HoloField->ny = Math.Max(1, (int)Math.Round(numSegNy.Value));
+        HoloField->px = (double)numSegPx.Value * 1e-9;
+        HoloField->py = (double)numSegPy.Value * 1e-9;
+        HoloField->mx = (int)numSegMx.Value;
+        HoloField->my = (int)numSegMy.Value;
+      }
+    }
+
+
+    /// <summary>
+    /// HoloFieldの値をForm1のHologramにコピーする（参照光はそのまま）
+    /// </summary>
+    private unsafe void CopyHoloData()
+    {
+      Hologram Holo = ((Form1)Owner).HologramData;
+      Holo.Nx = HoloField->nx;
+      Holo.Ny = HoloField->ny;
+      Holo.Px = HoloField->px;
+      Holo.Py = HoloField->py;
+      Holo.Seg = HoloField->seg != 0;
+      Holo.Mx = HoloField->mx;
+      Holo.My = HoloField->my;
+      Holo.refwave.WaveLength = HoloField->wavelength;
+    }
+
+
+    /// <summary>
+    /// HoloFieldの値をコントロールに表示する
+    /// </summary>
+    private unsafe void UpdateControlls()
+    {
+      SetClamped(numWaveLength, HoloField->wavelength * 1e9);
+      SetClamped(numNx, HoloField->nx);
+      SetClamped(numNy, HoloField->ny);
+      SetClamped(numPx, HoloField->px * 1e9);
+      SetClamped(numPy, HoloField->py * 1e9);
+      SetClamped(numSegNx, HoloField->nx);
+      SetClamped(numSegNy, HoloField->ny);
+      SetClamped(numSegPx, HoloField->px * 1e9);
+      SetClamped(numSegPy, HoloField->py * 1e9);
+      SetClamped(numSegMx, HoloField->mx);
+      SetClamped(numSegMy, HoloField->my);
+      tabSamplingSetting.SelectedIndex = HoloField->seg != 0 ? 1 : 0;
+      if (AppSettingData != null)
+      {
+        checkBox_UseSwitchBack.Checked = AppSettingData.UseSwitchBack;
+      }
+      buttonOpenHoloSetting.Enabled = true;
+      buttonSaveHoloSetting.Enabled = true;
+    }
+
+
+    private void SetClamped(NumericUpDown Control, double Value)
+    {
+      decimal x = (decimal)Value;
+      Control.Value = Math.Max(Control.Minimum, Math.Min(Control.Maximum, x));
+    }
+
+
+    /// <summary>
+    /// ホログラム設定ファイルを読み込む（失敗したらfalse）
+    /// </summary>
+    [return: MarshalAs(UnmanagedType.U1)]
+    private unsafe bool LoadXmlFile(string FileName)
+    {
+      System.Xml.XmlDocument Doc = null;
+      Hologram Holo = null;
+      Hologram Main = ((Form1)Owner).HologramData;
+      try
+      {
+        Doc = new System.Xml.XmlDocument();
+        Doc.Load(FileName);
+        Holo = new Hologram();
+        Holo.SetXmlDocument(Doc);
+      }
+      catch (Exception)
+      {
+        return false;
+      }
+      Main.Nx = Holo.Nx;
+      Main.Ny = Holo.Ny;
+      Main.Px = Holo.Px;
+      Main.Py = Holo.Py;
+      Main.Seg = Holo.Seg;
+      Main.Mx = Holo.Mx;
+      Main.My = Holo.My;
+      Main.SetRefWave(Holo.refwave.Type, Holo.refwave.WaveLength, Holo.refwave.DegX, Holo.refwave.DegY,
+        Holo.refwave.PositionX, Holo.refwave.PositionY, Holo.refwave.PositionZ);
+      HoloField->nx = Holo.Nx;
+      HoloField->ny = Holo.Ny;
+      HoloField->px = Holo.Px;
+      HoloField->py = Holo.Py;
+      HoloField->seg = Holo.Seg ? 1 : 0;
+      HoloField->mx = Math.Max(1, Holo.Mx);
+      HoloField->my = Math.Max(1, Holo.My);
+      HoloField->wavelength = Holo.refwave.WaveLength;
+      return true;
+    }
+
+
+    /// <summary>
+    /// 現在の設定をホログラム設定ファイルに保存する
+    /// </summary>
+    private void SaveXmlFile(string FileName)
+    {
+      UpdateFieldParam();
+      CopyHoloData();
+      try
+      {
+        ((Form1)Owner).HologramData.GetXmlDocument().Save(FileName);
+      }
+      catch (Exception ex)
+      {
+        MessageBox.Show("ファイルの保存に失敗しました\n" + ex.Message
+            , "WaveFieldApp"
+            , MessageBoxButtons.OK, MessageBoxIcon.Stop);
+      }
+    }
+
+
+    /// <summary>
+    /// 光波数値合成計算（ワーカースレッド）
+    /// </summary>
+    private unsafe void Synthesize(FormSetHologramParam f)
+    {
+      System.Diagnostics.Stopwatch Watch = System.Diagnostics.Stopwatch.StartNew();
+      LogText("計算開始\r\n");
+      progressBarCalc.Value = 0;
+      try
+      {
+        Form1 Main = (Form1)f.Owner;
+        string Folder = f.textSaveFolderPath.Text;
+        string Name = f.textSaveFileName.Text;
+        string BaseName = Path.Combine(Folder, Name);
+        bool Write = f.UnCheckSave() == false;
+        HologramFieldLib.HologramField* HF = f.HoloField;
+        System.Collections.Generic.List<int> Order = new System.Collections.Generic.List<int>();
+        HologramFieldLib.Grid Whole = new HologramFieldLib.Grid();
+        Whole.Nx = Whole.WholeNx = HF->nx;
+        Whole.Ny = Whole.WholeNy = HF->ny;
+        Whole.Px = HF->px;
+        Whole.Py = HF->py;
+        //Z位置でソート
+        foreach (ObjectData Data in Main.ObjectList.GetZSortedList())
+        {
+          Order.Add(Main.ObjectList.Objects.IndexOf(Data));
+        }
+        LogText(string.Format("波長 {0} nm, サンプリング数 {1} x {2}, サンプリング間隔 {3} x {4} nm, 構成要素数 {5}\r\n",
+          HF->wavelength * 1e9, HF->nx, HF->ny, HF->px * 1e9, HF->py * 1e9, Order.Count));
+        if (f.IsSegCalcMode == false)
+        {
+          bool SwitchBack = f.checkBox_UseSwitchBack.Checked;
+          LogText(SwitchBack ? "スイッチバック法を使用します\r\n" : "各構成要素の光波を加算します\r\n");
+          System.Numerics.Complex[] Field = HologramFieldLib.Synthesizer.Compute(HF, Order, Whole, SwitchBack, f.AppSettingData, f.LogText);
+          if (f.checkSaveAsWf.Checked)
+          {
+            HologramFieldLib.SceneUtil.WriteWaveField(BaseName + ".wf", Field, HF->nx, HF->ny, HF->px, HF->py, HF->wavelength);
+            LogText("保存しました: " + BaseName + ".wf\r\n");
+          }
+          if (f.checkSaveAsBmp.Checked)
+          {
+            byte[] Gray = HologramFieldLib.Synthesizer.Normalize(HologramFieldLib.Synthesizer.Fringe(Field, Whole, HF->wavelength, Main.HologramData.refwave));
+            HologramFieldLib.SceneUtil.WriteBitmap(BaseName + ".bmp", Gray, HF->nx, HF->ny);
+            LogText("保存しました: " + BaseName + ".bmp\r\n");
+          }
+        }
+        else
+        {
+          SynthesizeSegments(f, Main, HF, Order, Whole, BaseName, Folder);
+        }
+        if (f.checkSaveSettingXml.Checked)
+        {
+          Main.ObjectList.GetXmlDocument().Save(BaseName + ".xml");
+          LogText("保存しました: " + BaseName + ".xml\r\n");
+        }
+        if (Write == false)
+        {
+          LogText("ファイルは出力しませんでした\r\n");
+        }
+      }
+      catch (Exception ex)
+      {
+        LogText("エラー: " + ex.Message + "\r\n");
+      }
+      LogText(string.Format("計算時間 {0:F3} 秒\r\n", Watch.Elapsed.TotalSeconds));
+    }
+
+
+    /// <summary>
+    /// セグメント分割計算：セグメントを1つずつ計算し、全体を組み立てて保存する
+    /// </summary>
+    private unsafe void SynthesizeSegments(FormSetHologramParam f, Form1 Main, HologramFieldLib.HologramField* HF,
+      System.Collections.Generic.List<int> Order, HologramFieldLib.Grid Whole, string BaseName, string Folder)
+    {
+      System.Numerics.Complex[] All = new System.Numerics.Complex[HF->nx * HF->ny];
+      string[] Suffix = { "_AMPL", "_PHAS", "_REAL", "_IMAG", "_INTE" };
+      CheckBox[] Images = { f.checkBoxSegSaveImageAmplitude, f.checkBoxSegSaveImagePhase, f.checkBoxSegSaveImageReal,
+        f.checkBoxSegSaveImageImaginary, f.checkBoxSegSaveImageIntensity };
+      bool Whole255 = f.checkBoxSegSaveImageBeforeNormalize.Checked;
+      if (f.checkBox_UseSwitchBack.Checked)
+      {
+        LogText("セグメント分割計算ではスイッチバック法は使用しません\r\n");
+      }
+      for (int iy = 0; iy < HF->my; iy++)
+      {
+        for (int ix = 0; ix < HF->mx; ix++)
+        {
+          HologramFieldLib.Grid Seg = Whole;
+          Seg.I0 = ix * HF->nx / HF->mx;
+          Seg.J0 = iy * HF->ny / HF->my;
+          Seg.Nx = (ix + 1) * HF->nx / HF->mx - Seg.I0;
+          Seg.Ny = (iy + 1) * HF->ny / HF->my - Seg.J0;
+          System.Numerics.Complex[] Field = HologramFieldLib.Synthesizer.Compute(HF, Order, Seg, false, f.AppSettingData, null);
+          for (int j = 0; j < Seg.Ny; j++)
+          {
+            Array.Copy(Field, j * Seg.Nx, All, (Seg.J0 + j) * HF->nx + Seg.I0, Seg.Nx);
+          }
+          LogText(string.Format("セグメント ({0}, {1}) を計算しました\r\n", ix, iy));
+          if (f.checkBoxSegSaveSegWf.Checked)
+          {
+            string SegName = string.Format("{0}_{1}_{2}.wf", BaseName, ix, iy);
+            HologramFieldLib.SceneUtil.WriteWaveField(SegName, Field, Seg.Nx, Seg.Ny, HF->px, HF->py, HF->wavelength);
+            LogText("保存しました: " + SegName + "\r\n");
+          }
+        }
+      }
+      if (f.checkBoxSegSaveAllSceneLw.Checked)
+      {
+        HologramFieldLib.SceneUtil.WriteWaveField(Path.Combine(Folder, "AllScene.lw"), All, HF->nx, HF->ny, HF->px, HF->py, HF->wavelength);
+        LogText("保存しました: " + Path.Combine(Folder, "AllScene.lw") + "\r\n");
+      }
+      for (int t = 0; t < Suffix.Length; t++)
+      {
+        if (Images[t].Checked == false) continue;
+        double[] Values = new double[All.Length];
+        for (int n = 0; n < All.Length; n++)
+        {
+          System.Numerics.Complex c = All[n];
+          Values[n] = t == 0 ? c.Magnitude : t == 1 ? c.Phase : t == 2 ? c.Real : t == 3 ? c.Imaginary : c.Magnitude * c.Magnitude;
+        }
+        byte[] Gray = Whole255 ? HologramFieldLib.Synthesizer.Normalize(Values) : NormalizeSegments(Values, HF);
+        HologramFieldLib.SceneUtil.WriteBitmap(BaseName + Suffix[t] + ".bmp", Gray, HF->nx, HF->ny);
+        LogText("保存しました: " + BaseName + Suffix[t] + ".bmp\r\n");
+      }
+    }
+
+
+    /// <summary>
+    /// 各セグメントをそれぞれ正規化する
+    /// </summary>
+    private unsafe byte[] NormalizeSegments(double[] Values, HologramFieldLib.HologramField* HF)
+    {
+      byte[] Gray = new byte[Values.Length];
+      for (int iy = 0; iy < HF->my; iy++)
+      {
+        for (int ix = 0; ix < HF->mx; ix++)
+        {
+          int I0 = ix * HF->nx / HF->mx, I1 = (ix + 1) * HF->nx / HF->mx;
+          int J0 = iy * HF->ny / HF->my, J1 = (iy + 1) * HF->ny / HF->my;
+          double[] Part = new double[(I1 - I0) * (J1 - J0)];
+          for (int j = J0; j < J1; j++)
+          {
+            Array.Copy(Values, j * HF->nx + I0, Part, (j - J0) * (I1 - I0), I1 - I0);
+          }
+          byte[] PartGray = HologramFieldLib.Synthesizer.Normalize(Part);
+          for (int j = J0; j < J1; j++)
+          {
+            Array.Copy(PartGray, (j - J0) * (I1 - I0), Gray, j * HF->nx + I0, I1 - I0);
+          }
+        }
+      }
+      return Gray;
+    }
+
   }
 }
