@@ -368,7 +368,7 @@ namespace HologramFieldLib
                 px = reader.ReadDouble();
                 py = reader.ReadDouble();
                 wavelength = reader.ReadDouble();
-                if (nx <= 0 || ny <= 0 || reader.BaseStream.Length - 40 != 16L * nx * ny) throw new FormatException("光波ファイルの大きさが不正です");
+                if (nx <= 0 || ny <= 0 || reader.BaseStream.Length - 32 != 16L * nx * ny) throw new FormatException("光波ファイルの大きさが不正です");
                 double[] samples = new double[2 * nx * ny];
                 for (int i = 0; i < samples.Length; i++) samples[i] = reader.ReadDouble();
                 return samples;
