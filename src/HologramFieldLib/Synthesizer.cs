@@ -88,7 +88,9 @@ namespace HologramFieldLib
         }
 
         /// <summary>
-        /// A picture's or wave field's own field, resampled onto the grid at its own plane.
+        /// A picture's or wave field's own field, resampled onto the grid at its own plane (nearest
+        /// pixel; the small offset keeps samples that fall on a pixel edge from flipping by
+        /// rounding).
         /// Random phases are drawn per pixel from a Random seeded with the component's index.
         /// </summary>
         public static Complex[] SampleField(SceneComponent* c, int seed, Grid g, double diffuserSize)
@@ -104,11 +106,11 @@ namespace HologramFieldLib
             Complex[] field = new Complex[g.Nx * g.Ny];
             for (int j = 0; j < g.Ny; j++)
             {
-                int v = (int)Math.Floor((g.Y(j) - c->posY) / pitchY + c->ny / 2.0);
+                int v = (int)Math.Floor((g.Y(j) - c->posY) / pitchY + c->ny / 2.0 + 1e-6);
                 if (v < 0 || v >= c->ny) continue;
                 for (int i = 0; i < g.Nx; i++)
                 {
-                    int u = (int)Math.Floor((g.X(i) - c->posX) / pitchX + c->nx / 2.0);
+                    int u = (int)Math.Floor((g.X(i) - c->posX) / pitchX + c->nx / 2.0 + 1e-6);
                     if (u < 0 || u >= c->nx) continue;
                     int k = v * c->nx + u;
                     if (phase != null) field[j * g.Nx + i] = Complex.FromPolarCoordinates(Math.Sqrt(c->data[k] / 255), phase[k]);
