@@ -627,13 +627,29 @@ namespace HFS
 
 
     /// <summary>
+    /// The worker's log lines go through the form's own thread: under Mono's X11 driver a write
+    /// to the log box from the worker thread can deadlock with the message loop.
+    /// </summary>
+    private void Log(string String)
+    {
+      if (InvokeRequired) Invoke(new Action<string>(LogText), String); else LogText(String);
+    }
+
+
+    private void ResetProgress()
+    {
+      progressBarCalc.Value = 0;
+    }
+
+
+    /// <summary>
     /// 光波数値合成計算（ワーカースレッド）
     /// </summary>
     private unsafe void Synthesize(FormSetHologramParam f)
     {
       System.Diagnostics.Stopwatch Watch = System.Diagnostics.Stopwatch.StartNew();
-      LogText("計算開始\r\n");
-      progressBarCalc.Value = 0;
+      if (InvokeRequired) Invoke(new Action(ResetProgress)); else ResetProgress();
+      Log("計算開始\r\n");
       try
       {
         Form1 Main = (Form1)f.Owner;
@@ -653,23 +669,23 @@ namespace HFS
         {
           Order.Add(Main.ObjectList.Objects.IndexOf(Data));
         }
-        LogText(string.Format("波長 {0} nm, サンプリング数 {1} x {2}, サンプリング間隔 {3} x {4} nm, 構成要素数 {5}\r\n",
+        Log(string.Format("波長 {0} nm, サンプリング数 {1} x {2}, サンプリング間隔 {3} x {4} nm, 構成要素数 {5}\r\n",
           HF->wavelength * 1e9, HF->nx, HF->ny, HF->px * 1e9, HF->py * 1e9, Order.Count));
         if (f.IsSegCalcMode == false)
         {
           bool SwitchBack = f.checkBox_UseSwitchBack.Checked;
-          LogText(SwitchBack ? "スイッチバック法を使用します\r\n" : "各構成要素の光波を加算します\r\n");
-          System.Numerics.Complex[] Field = HologramFieldLib.Synthesizer.Compute(HF, Order, Whole, SwitchBack, f.AppSettingData, f.LogText);
+          Log(SwitchBack ? "スイッチバック法を使用します\r\n" : "各構成要素の光波を加算します\r\n");
+          System.Numerics.Complex[] Field = HologramFieldLib.Synthesizer.Compute(HF, Order, Whole, SwitchBack, f.AppSettingData, f.Log);
           if (f.checkSaveAsWf.Checked)
           {
             HologramFieldLib.SceneUtil.WriteWaveField(BaseName + ".wf", Field, HF->nx, HF->ny, HF->px, HF->py, HF->wavelength);
-            LogText("保存しました: " + BaseName + ".wf\r\n");
+            Log("保存しました: " + BaseName + ".wf\r\n");
           }
           if (f.checkSaveAsBmp.Checked)
           {
             byte[] Gray = HologramFieldLib.Synthesizer.Normalize(HologramFieldLib.Synthesizer.Fringe(Field, Whole, HF->wavelength, Main.HologramData.refwave));
             HologramFieldLib.SceneUtil.WriteBitmap(BaseName + ".bmp", Gray, HF->nx, HF->ny);
-            LogText("保存しました: " + BaseName + ".bmp\r\n");
+            Log("保存しました: " + BaseName + ".bmp\r\n");
           }
         }
         else
@@ -679,18 +695,18 @@ namespace HFS
         if (f.checkSaveSettingXml.Checked)
         {
           Main.ObjectList.GetXmlDocument().Save(BaseName + ".xml");
-          LogText("保存しました: " + BaseName + ".xml\r\n");
+          Log("保存しました: " + BaseName + ".xml\r\n");
         }
         if (Write == false)
         {
-          LogText("ファイルは出力しませんでした\r\n");
+          Log("ファイルは出力しませんでした\r\n");
         }
       }
       catch (Exception ex)
       {
-        LogText("エラー: " + ex.Message + "\r\n");
+        Log("エラー: " + ex.Message + "\r\n");
       }
-      LogText(string.Format("計算時間 {0:F3} 秒\r\n", Watch.Elapsed.TotalSeconds));
+      Log(string.Format("計算時間 {0:F3} 秒\r\n", Watch.Elapsed.TotalSeconds));
     }
 
 
@@ -707,7 +723,7 @@ namespace HFS
       bool Whole255 = f.checkBoxSegSaveImageBeforeNormalize.Checked;
       if (f.checkBox_UseSwitchBack.Checked)
       {
-        LogText("セグメント分割計算ではスイッチバック法は使用しません\r\n");
+        Log("セグメント分割計算ではスイッチバック法は使用しません\r\n");
       }
       for (int iy = 0; iy < HF->my; iy++)
       {
@@ -723,19 +739,19 @@ namespace HFS
           {
             Array.Copy(Field, j * Seg.Nx, All, (Seg.J0 + j) * HF->nx + Seg.I0, Seg.Nx);
           }
-          LogText(string.Format("セグメント ({0}, {1}) を計算しました\r\n", ix, iy));
+          Log(string.Format("セグメント ({0}, {1}) を計算しました\r\n", ix, iy));
           if (f.checkBoxSegSaveSegWf.Checked)
           {
             string SegName = string.Format("{0}_{1}_{2}.wf", BaseName, ix, iy);
             HologramFieldLib.SceneUtil.WriteWaveField(SegName, Field, Seg.Nx, Seg.Ny, HF->px, HF->py, HF->wavelength);
-            LogText("保存しました: " + SegName + "\r\n");
+            Log("保存しました: " + SegName + "\r\n");
           }
         }
       }
       if (f.checkBoxSegSaveAllSceneLw.Checked)
       {
         HologramFieldLib.SceneUtil.WriteWaveField(Path.Combine(Folder, "AllScene.lw"), All, HF->nx, HF->ny, HF->px, HF->py, HF->wavelength);
-        LogText("保存しました: " + Path.Combine(Folder, "AllScene.lw") + "\r\n");
+        Log("保存しました: " + Path.Combine(Folder, "AllScene.lw") + "\r\n");
       }
       for (int t = 0; t < Suffix.Length; t++)
       {
@@ -748,7 +764,7 @@ namespace HFS
         }
         byte[] Gray = Whole255 ? HologramFieldLib.Synthesizer.Normalize(Values) : NormalizeSegments(Values, HF);
         HologramFieldLib.SceneUtil.WriteBitmap(BaseName + Suffix[t] + ".bmp", Gray, HF->nx, HF->ny);
-        LogText("保存しました: " + BaseName + Suffix[t] + ".bmp\r\n");
+        Log("保存しました: " + BaseName + Suffix[t] + ".bmp\r\n");
       }
     }
 
