@@ -58,7 +58,6 @@ namespace HFS
             listComponents = new ListBox();
             listComponents.Dock = DockStyle.Left;
             listComponents.Width = 320;
-            listComponents.DoubleClick += menuEditComponent_Click;
             picturePreview = new PictureBox();
             picturePreview.Size = new Size(AppSettingData.PreviewImageWidth, AppSettingData.PreviewImageHeight);
             picturePreview.Location = new Point(listComponents.Width, Menu.Height);

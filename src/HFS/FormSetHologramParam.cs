@@ -697,7 +697,7 @@ namespace HFS
           Main.ObjectList.GetXmlDocument().Save(BaseName + ".xml");
           Log("保存しました: " + BaseName + ".xml\r\n");
         }
-        if (Write == false)
+        if (Write == false && f.checkSaveSettingXml.Checked == false)
         {
           Log("ファイルは出力しませんでした\r\n");
         }
