@@ -1,4 +1,5 @@
 using System;
+using System.Globalization;
 using System.Xml;
 
 /// <summary>
@@ -151,8 +152,8 @@ public class Hologram
         el3.SetAttribute("Y", Ny.ToString());
         el3.SetAttribute("X", Nx.ToString());
         el4 = doc.CreateElement("サンプリング間隔");
-        el4.SetAttribute("Y", Py.ToString());
-        el4.SetAttribute("X", Px.ToString());
+        el4.SetAttribute("Y", Py.ToString(CultureInfo.InvariantCulture));
+        el4.SetAttribute("X", Px.ToString(CultureInfo.InvariantCulture));
         el5 = doc.CreateElement("セグメント分割設定");
         el5.SetAttribute("分割するか", Seg.ToString());
         el6 = doc.CreateElement("分割数");
@@ -168,17 +169,17 @@ public class Hologram
 
 
         el7 = doc.CreateElement("参照光設定");
-        el7.SetAttribute("波長", refwave.WaveLength.ToString());
+        el7.SetAttribute("波長", refwave.WaveLength.ToString(CultureInfo.InvariantCulture));
         el7.SetAttribute("タイプ", refwave.Type.ToString());
         el8 = doc.CreateElement("角度");
-        el8.SetAttribute("Y", refwave.DegY.ToString());
-        el8.SetAttribute("X", refwave.DegX.ToString());
+        el8.SetAttribute("Y", refwave.DegY.ToString(CultureInfo.InvariantCulture));
+        el8.SetAttribute("X", refwave.DegX.ToString(CultureInfo.InvariantCulture));
         el7.AppendChild(el8);
 
         el9 = doc.CreateElement("位置");
-        el9.SetAttribute("Z", refwave.PositionZ.ToString());
-        el9.SetAttribute("Y", refwave.PositionY.ToString());
-        el9.SetAttribute("X", refwave.PositionX.ToString());
+        el9.SetAttribute("Z", refwave.PositionZ.ToString(CultureInfo.InvariantCulture));
+        el9.SetAttribute("Y", refwave.PositionY.ToString(CultureInfo.InvariantCulture));
+        el9.SetAttribute("X", refwave.PositionX.ToString(CultureInfo.InvariantCulture));
         el7.AppendChild(el9);
         el1.AppendChild(el7);
 
@@ -208,18 +209,18 @@ public class Hologram
 
         Nx = int.Parse(el3.GetAttribute("X"));
         Ny = int.Parse(el3.GetAttribute("Y"));
-        Px = double.Parse(el4.GetAttribute("X"));
-        Py = double.Parse(el4.GetAttribute("Y"));
+        Px = double.Parse(el4.GetAttribute("X"), CultureInfo.InvariantCulture);
+        Py = double.Parse(el4.GetAttribute("Y"), CultureInfo.InvariantCulture);
         // bool.Parse accepts "True" or "False" in any case, matching what bool.ToString wrote.
         Seg = bool.Parse(el5.GetAttribute("分割するか"));
         Mx = int.Parse(el6.GetAttribute("X"));
         My = int.Parse(el6.GetAttribute("Y"));
         refwave.Type = int.Parse(el7.GetAttribute("タイプ"));
-        refwave.WaveLength = double.Parse(el7.GetAttribute("波長"));
-        refwave.DegX = double.Parse(el8.GetAttribute("X"));
-        refwave.DegY = double.Parse(el8.GetAttribute("Y"));
-        refwave.PositionX = double.Parse(el9.GetAttribute("X"));
-        refwave.PositionY = double.Parse(el9.GetAttribute("Y"));
-        refwave.PositionZ = double.Parse(el9.GetAttribute("Z"));
+        refwave.WaveLength = double.Parse(el7.GetAttribute("波長"), CultureInfo.InvariantCulture);
+        refwave.DegX = double.Parse(el8.GetAttribute("X"), CultureInfo.InvariantCulture);
+        refwave.DegY = double.Parse(el8.GetAttribute("Y"), CultureInfo.InvariantCulture);
+        refwave.PositionX = double.Parse(el9.GetAttribute("X"), CultureInfo.InvariantCulture);
+        refwave.PositionY = double.Parse(el9.GetAttribute("Y"), CultureInfo.InvariantCulture);
+        refwave.PositionZ = double.Parse(el9.GetAttribute("Z"), CultureInfo.InvariantCulture);
     }
 }

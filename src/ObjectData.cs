@@ -1,4 +1,5 @@
 using System;
+using System.Globalization;
 using System.Xml;
 
 /// <summary>
@@ -211,7 +212,7 @@ public class ObjectData
         // posz is written twice, as this attribute and as the 位置Z child. SetXml reads only the
         // child, so the attribute is for a reader of the file and changing it alone has no effect
         // on loading.
-        el1.SetAttribute("Z値", posz.ToString());
+        el1.SetAttribute("Z値", posz.ToString(CultureInfo.InvariantCulture));
 
         el4 = doc.CreateElement("保存の種類");
         el4.AppendChild(doc.CreateTextNode(savetype.ToString()));
@@ -222,12 +223,11 @@ public class ObjectData
         el5 = doc.CreateElement("位置X");
         el6 = doc.CreateElement("位置Y");
         el7 = doc.CreateElement("位置Z");
-        // ToString uses the current culture, so a machine with a comma decimal separator writes
-        // "1,5". double.Parse in SetXml uses the current culture as well, so a file loads back
-        // only under the same number format.
-        el5.AppendChild(doc.CreateTextNode(posx.ToString()));
-        el6.AppendChild(doc.CreateTextNode(posy.ToString()));
-        el7.AppendChild(doc.CreateTextNode(posz.ToString()));
+        // Numbers are written and read with the invariant culture, so a file saved on a machine
+        // with a comma decimal separator loads back anywhere.
+        el5.AppendChild(doc.CreateTextNode(posx.ToString(CultureInfo.InvariantCulture)));
+        el6.AppendChild(doc.CreateTextNode(posy.ToString(CultureInfo.InvariantCulture)));
+        el7.AppendChild(doc.CreateTextNode(posz.ToString(CultureInfo.InvariantCulture)));
         el27.AppendChild(el5);
         el27.AppendChild(el6);
         el27.AppendChild(el7);
@@ -240,9 +240,9 @@ public class ObjectData
         el11 = doc.CreateElement("選択軸");
         el12 = doc.CreateElement("実サイズ");
         el9.AppendChild(doc.CreateTextNode(sizerateenable.ToString()));
-        el10.AppendChild(doc.CreateTextNode(sizerate.ToString()));
+        el10.AppendChild(doc.CreateTextNode(sizerate.ToString(CultureInfo.InvariantCulture)));
         el11.AppendChild(doc.CreateTextNode(selectsizeaxis.ToString()));
-        el12.AppendChild(doc.CreateTextNode(selectsize.ToString()));
+        el12.AppendChild(doc.CreateTextNode(selectsize.ToString(CultureInfo.InvariantCulture)));
         el30.AppendChild(el9);
         el30.AppendChild(el10);
         el30.AppendChild(el11);
@@ -270,16 +270,16 @@ public class ObjectData
         el22 = doc.CreateElement("ベクトルX");
         el23 = doc.CreateElement("ベクトルY");
         el24 = doc.CreateElement("ベクトルZ");
-        el22.AppendChild(doc.CreateTextNode(shadingslx.ToString()));
-        el23.AppendChild(doc.CreateTextNode(shadingsly.ToString()));
-        el24.AppendChild(doc.CreateTextNode(shadingslz.ToString()));
+        el22.AppendChild(doc.CreateTextNode(shadingslx.ToString(CultureInfo.InvariantCulture)));
+        el23.AppendChild(doc.CreateTextNode(shadingsly.ToString(CultureInfo.InvariantCulture)));
+        el24.AppendChild(doc.CreateTextNode(shadingslz.ToString(CultureInfo.InvariantCulture)));
         el21.AppendChild(el22);
         el21.AppendChild(el23);
         el21.AppendChild(el24);
         el25 = doc.CreateElement("環境光割合");
-        el25.AppendChild(doc.CreateTextNode(shadingenvrate.ToString()));
+        el25.AppendChild(doc.CreateTextNode(shadingenvrate.ToString(CultureInfo.InvariantCulture)));
         el26 = doc.CreateElement("補正制限値");
-        el26.AppendChild(doc.CreateTextNode(shadinggamma.ToString()));
+        el26.AppendChild(doc.CreateTextNode(shadinggamma.ToString(CultureInfo.InvariantCulture)));
         el20.AppendChild(el21);
         el20.AppendChild(el25);
         el20.AppendChild(el26);
@@ -323,13 +323,13 @@ public class ObjectData
         // set so far already changed, so a failed load can leave this object half overwritten.
         this.type = int.Parse(node.GetAttribute("種類"));
         this.savetype = int.Parse(el4.FirstChild.Value);
-        this.posx = double.Parse(el5.FirstChild.Value);
-        this.posy = double.Parse(el6.FirstChild.Value);
-        this.posz = double.Parse(el7.FirstChild.Value);
+        this.posx = double.Parse(el5.FirstChild.Value, CultureInfo.InvariantCulture);
+        this.posy = double.Parse(el6.FirstChild.Value, CultureInfo.InvariantCulture);
+        this.posz = double.Parse(el7.FirstChild.Value, CultureInfo.InvariantCulture);
         this.sizerateenable = bool.Parse(el9.FirstChild.Value);
-        this.sizerate = double.Parse(el10.FirstChild.Value);
+        this.sizerate = double.Parse(el10.FirstChild.Value, CultureInfo.InvariantCulture);
         this.selectsizeaxis = int.Parse(el11.FirstChild.Value);
-        this.selectsize = double.Parse(el12.FirstChild.Value);
+        this.selectsize = double.Parse(el12.FirstChild.Value, CultureInfo.InvariantCulture);
         // Only the file name is guarded: an empty ファイル名 element has no FirstChild, and the
         // exception is swallowed so filename keeps its value from before the call ("NULL" for a
         // new object).
@@ -344,11 +344,11 @@ public class ObjectData
         
         this.filetype = int.Parse(el17.FirstChild.Value);
         this.shadingtype = int.Parse(el20.GetAttribute("種類"));
-        this.shadingslx = double.Parse(el22.FirstChild.Value);
-        this.shadingsly = double.Parse(el23.FirstChild.Value);
-        this.shadingslz = double.Parse(el24.FirstChild.Value);
-        this.shadingenvrate = double.Parse(el25.FirstChild.Value);
-        this.shadinggamma = double.Parse(el26.FirstChild.Value);
+        this.shadingslx = double.Parse(el22.FirstChild.Value, CultureInfo.InvariantCulture);
+        this.shadingsly = double.Parse(el23.FirstChild.Value, CultureInfo.InvariantCulture);
+        this.shadingslz = double.Parse(el24.FirstChild.Value, CultureInfo.InvariantCulture);
+        this.shadingenvrate = double.Parse(el25.FirstChild.Value, CultureInfo.InvariantCulture);
+        this.shadinggamma = double.Parse(el26.FirstChild.Value, CultureInfo.InvariantCulture);
 
     }
 }

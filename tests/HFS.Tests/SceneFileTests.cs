@@ -30,11 +30,12 @@ namespace HFS.Tests
             string scene = Path.Combine(folder, "scene.xml");
             using (Form1 main = ThreeKinds(folder))
             {
-                main.SaveScene(scene);
+                // Saved where the decimal separator is a comma, opened where it is a point.
+                TestUtil.InCulture("de-DE", () => main.SaveScene(scene));
             }
             using (Form1 main = TestUtil.NewMain(32))
             {
-                Assert.True(main.OpenScene(scene));
+                TestUtil.InCulture("en-US", () => Assert.True(main.OpenScene(scene)));
                 Assert.Equal(3, SceneUtil.CountComponents(&main.HoloField->scene));
                 Assert.Equal(3, main.listComponents.Items.Count);
                 Assert.Equal("名前:mesh, 種類:３次元, 位置:(0,0.2,-3)", main.listComponents.Items[1].ToString());

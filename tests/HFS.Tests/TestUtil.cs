@@ -85,6 +85,17 @@ namespace HFS.Tests
             return path;
         }
 
+        /// <summary>
+        /// Runs the action with the thread's culture set to the named one.
+        /// </summary>
+        public static void InCulture(string name, Action action)
+        {
+            System.Globalization.CultureInfo old = System.Threading.Thread.CurrentThread.CurrentCulture;
+            System.Threading.Thread.CurrentThread.CurrentCulture = new System.Globalization.CultureInfo(name);
+            try { action(); }
+            finally { System.Threading.Thread.CurrentThread.CurrentCulture = old; }
+        }
+
         public const string Cube = "#VRML V2.0 utf8\nShape { geometry IndexedFaceSet {\n coord Coordinate { point [ 0 0 0, 2 0 0, 2 4 0, 0 4 0, 0 0 6, 2 0 6 ] }\n coordIndex [ 0 1 2 3 -1, 0 1 5 4 -1 ] } }\n";
 
         /// <summary>
