@@ -132,9 +132,9 @@ public class ObjectList
         List<ObjectData> tlist = null;          //コピー
 
         ObjectData o = null;
-        // 10000 is the starting minimum, so any object whose PositionZ is above 10000 never
-        // matches and the outer loop never finishes. The same value is reset on each pass.
-        double top = 10000;
+        // The starting minimum is above every PositionZ, so each pass finds and moves one object.
+        // The same value is reset on each pass.
+        double top = double.PositiveInfinity;
         ObjectData temp = null;
         List<ObjectData> sortedobjects = null;
         tlist = new List<ObjectData>();
@@ -150,7 +150,7 @@ public class ObjectList
         // so equal Z keep their list order.
         while (tlist.Count != 0)
         {
-            top = 10000;
+            top = double.PositiveInfinity;
             foreach (ObjectData data in tlist)
             {
                 temp = data;

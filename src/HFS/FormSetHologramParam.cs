@@ -205,9 +205,8 @@ namespace HFS
     /// <param name="String"></param>
     private void LogText(string String)
     {
-      // Turning off the cross-thread check lets this method write to the log box and progress bar
-      // when it is called from the worker thread. This flag is process-wide, so it stays off for
-      // every control once the first log line is written.
+      // The worker's lines reach this method through Log, on the form's thread. This flag is
+      // process-wide, so it stays off for every control once the first log line is written.
       System.Windows.Forms.Control.CheckForIllegalCrossThreadCalls = false;
       textLog.Text = textLog.Text + String;
       textLog.SelectionStart = textLog.Text.Length;
@@ -276,6 +275,7 @@ namespace HFS
       //ダイアログを表示
       if (OpenFileDialog1.ShowDialog() != DialogResult.OK)
       {
+        OpenFileDialog1.Dispose();
         return;
       }
       
@@ -292,6 +292,7 @@ namespace HFS
         // form as it was.
         UpdateControlls();
       }
+      OpenFileDialog1.Dispose();
     }
 
 
@@ -314,11 +315,13 @@ namespace HFS
       //ダイアログを表示する
       if (SaveFileDialog1.ShowDialog() != DialogResult.OK)
       {
+        SaveFileDialog1.Dispose();
         return;
       }
       
       //OKボタンがクリックされたとき
       SaveXmlFile(SaveFileDialog1.FileName);
+      SaveFileDialog1.Dispose();
     }
     
     
@@ -349,10 +352,9 @@ namespace HFS
       int KeisuA1 = 2;
       decimal KeisuA2 = (decimal)KeisuA1;
 
-      // Halving can give a fraction, because the value is a decimal and the control shows no
-      // decimal places: 4095 / 2 gives 2047.5. The result never falls below Minimum, because
-      // halving a non-negative value stays non-negative.
-      numNx.Value = numNx.Value / KeisuA2;
+      // Math.Floor keeps the count whole: 4095 / 2 gives 2047. The result never falls below
+      // Minimum, because halving a non-negative value stays non-negative.
+      numNx.Value = Math.Floor(numNx.Value / KeisuA2);
     }
     /// <summary>
     /// Ny x2
@@ -376,7 +378,7 @@ namespace HFS
       int KeisuA1 = 2;
       decimal KeisuA2 = (decimal)KeisuA1;
 
-      numNy.Value = numNy.Value / KeisuA2;
+      numNy.Value = Math.Floor(numNy.Value / KeisuA2);
     }
     /// <summary>
     /// SegNx x2
@@ -401,7 +403,7 @@ namespace HFS
       int KeisuA1 = 2;
       decimal KeisuA2 = (decimal)KeisuA1;
 
-      numSegNx.Value = numSegNx.Value / KeisuA2;
+      numSegNx.Value = Math.Floor(numSegNx.Value / KeisuA2);
     }
     /// <summary>
     /// SegNy x2
@@ -425,7 +427,7 @@ namespace HFS
       int KeisuA1 = 2;
       decimal KeisuA2 = (decimal)KeisuA1;
 
-      numSegNy.Value = numSegNy.Value / KeisuA2;
+      numSegNy.Value = Math.Floor(numSegNy.Value / KeisuA2);
     }
 
 
@@ -478,12 +480,14 @@ namespace HFS
       
       if (FolderBrowserDialog1.ShowDialog() != DialogResult.OK)
       {
+        FolderBrowserDialog1.Dispose();
         return;
       }
       
       //OKボタンがクリックされたとき
       //選択されたフォルダを表示する
       textSaveFolderPath.Text = FolderBrowserDialog1.SelectedPath;
+      FolderBrowserDialog1.Dispose();
 
     }
 

@@ -186,15 +186,76 @@ namespace HFS.Tests
                 FormSetHologramParam form = Open(main, folder, "x");
                 TestUtil.SetValue(form, "numNx", 128);
                 TestUtil.SetValue(form, "numWaveLength", 532);
-                TestUtil.Call(form, "SaveXmlFile", Path.Combine(folder, "s.xml"));
+                // Saved where the decimal separator is a comma, opened where it is a point.
+                TestUtil.InCulture("de-DE", () => TestUtil.Call(form, "SaveXmlFile", Path.Combine(folder, "s.xml")));
                 TestUtil.SetValue(form, "numNx", 8);
                 TestUtil.Call(form, "UpdateFieldParam");
-                Assert.Equal(true, TestUtil.Call(form, "LoadXmlFile", Path.Combine(folder, "s.xml")));
+                TestUtil.InCulture("en-US", () => Assert.Equal(true, TestUtil.Call(form, "LoadXmlFile", Path.Combine(folder, "s.xml"))));
                 TestUtil.Call(form, "UpdateControlls");
                 Assert.Equal(128m, TestUtil.Get<NumericUpDown>(form, "numNx").Value);
                 Assert.Equal(532m, TestUtil.Get<NumericUpDown>(form, "numWaveLength").Value);
                 Assert.Equal(false, TestUtil.Call(form, "LoadXmlFile", TestUtil.Text(folder, "b.xml", "<WaveFieldApp><x/></WaveFieldApp>")));
                 Assert.Equal(128, main.HoloField->nx);
+            }
+        }
+
+        [Fact]
+        public void HalvingAnOddSampleCountKeepsItWhole()
+        {
+            using (Form1 main = TestUtil.NewMain(32))
+            {
+                FormSetHologramParam form = Open(main, TestUtil.NewFolder(), "x");
+                foreach (string[] pair in new[] { new[] { "numNx", "buttonNxWaru2_Click" }, new[] { "numNy", "buttonNyWaru2_Click" },
+                    new[] { "numSegNx", "buttonSegNxHalf_Click" }, new[] { "numSegNy", "buttonSegNyHalf_Click" } })
+                {
+                    TestUtil.SetValue(form, pair[0], 4095);
+                    TestUtil.Call(form, pair[1], form, EventArgs.Empty);
+                    Assert.Equal(2047m, TestUtil.Get<NumericUpDown>(form, pair[0]).Value);
+                }
+            }
+        }
+
+        [Fact]
+        public void ComponentsAreOrderedFarToNearAtAnyDistance()
+        {
+            ObjectList list = new ObjectList();
+            foreach (double z in new[] { 20000, -5, 15000 }) list.Add(new ObjectData("z" + z, 0, 0, 0, 0, z, false, 1, 0, 1, "f", 0, 0, 0, 0, 0, 0, 0));
+            System.Threading.Tasks.Task<List<ObjectData>> sort = System.Threading.Tasks.Task.Run(() => list.GetZSortedList());
+            Assert.True(sort.Wait(5000), "GetZSortedList does not end");
+            Assert.Equal(new[] { -5.0, 15000, 20000 }, sort.Result.ConvertAll(o => o.PositionZ).ToArray());
+        }
+
+        [Fact]
+        public void CalculateButtonRunsOnTheWorkerAndLogsOnTheFormsThread()
+        {
+            string folder = TestUtil.NewFolder();
+            using (Form1 main = TestUtil.NewMain(32))
+            {
+                Add(main, 0, TestUtil.Bitmap(folder, "p.bmp", 8, 8, (x, y) => 200), -1, 0.064);
+                FormSetHologramParam form = Open(main, folder, "w");
+                form.Show();
+                TestUtil.Get<CheckBox>(form, "checkSaveAsWf").Checked = true;
+                List<int> threads = new List<int>();
+                TextBox log = TestUtil.Get<TextBox>(form, "textLog");
+                log.TextChanged += (s, e) => threads.Add(System.Threading.Thread.CurrentThread.ManagedThreadId);
+                Button calc = TestUtil.Get<Button>(form, "buttonCalcHolo");
+                // A file that cannot be written is reported in the log, and the form is usable again.
+                foreach (bool blocked in new[] { false, true })
+                {
+                    if (blocked) Directory.CreateDirectory(Path.Combine(folder, "b.wf"));
+                    TestUtil.Get<TextBox>(form, "textSaveFileName").Text = blocked ? "b" : "w";
+                    log.Text = "";
+                    threads.Clear();
+                    TestUtil.Call(form, "buttonCalcHolo_Click", calc, EventArgs.Empty);
+                    DateTime end = DateTime.Now.AddSeconds(30);
+                    while (calc.Enabled == false && DateTime.Now < end) Application.DoEvents();
+                    Assert.True(calc.Enabled, log.Text);
+                    Assert.Contains("計算時間", log.Text);
+                    Assert.Equal(blocked, log.Text.Contains("エラー"));
+                    Assert.All(threads, id => Assert.Equal(System.Threading.Thread.CurrentThread.ManagedThreadId, id));
+                }
+                Assert.True(File.Exists(Path.Combine(folder, "w.wf")));
+                form.Close();
             }
         }
     }
