@@ -276,9 +276,15 @@ public class SettingData
         xml = new System.Xml.Serialization.XmlSerializer(GetType());
         //ファイルを書き込みアクセスで開く
         fs = new FileStream(FilePath, System.IO.FileMode.Create);
-        //XMLに書き込む
-        xml.Serialize(fs, this);
-        fs.Close();
+        try
+        {
+            //XMLに書き込む
+            xml.Serialize(fs, this);
+        }
+        finally
+        {
+            fs.Close();
+        }
     }
 
     //XML読み込み
@@ -292,11 +298,17 @@ public class SettingData
         // Load does not change this instance; it returns a new object read from the file, or null
         // if the root is not a SettingData.
         xml = new System.Xml.Serialization.XmlSerializer(GetType());
-        // FileMode.Open throws FileNotFoundException when the path does not exist, and a
-        // Deserialize failure skips Close as in Save.
+        // FileMode.Open throws FileNotFoundException when the path does not exist; after a
+        // Deserialize failure the file is closed as in Save.
         fs = new FileStream(FilePath, System.IO.FileMode.Open);
-        data = xml.Deserialize(fs) as SettingData;
-        fs.Close();
+        try
+        {
+            data = xml.Deserialize(fs) as SettingData;
+        }
+        finally
+        {
+            fs.Close();
+        }
         return data;
     }
 

@@ -214,21 +214,25 @@ namespace HFS
 
         private void menuOpenScene_Click(object sender, EventArgs e)
         {
-            OpenFileDialog OpenFileDialog1 = new OpenFileDialog();
-            OpenFileDialog1.Filter = "XML形式(*.xml)|*.xml";
-            if (OpenFileDialog1.ShowDialog() != DialogResult.OK) return;
-            if (OpenScene(OpenFileDialog1.FileName) == false)
+            using (OpenFileDialog OpenFileDialog1 = new OpenFileDialog())
             {
-                MessageBox.Show("シーンファイルの読み込みに失敗しました", "HFS", MessageBoxButtons.OK, MessageBoxIcon.Stop);
+                OpenFileDialog1.Filter = "XML形式(*.xml)|*.xml";
+                if (OpenFileDialog1.ShowDialog() != DialogResult.OK) return;
+                if (OpenScene(OpenFileDialog1.FileName) == false)
+                {
+                    MessageBox.Show("シーンファイルの読み込みに失敗しました", "HFS", MessageBoxButtons.OK, MessageBoxIcon.Stop);
+                }
             }
         }
 
         private void menuSaveScene_Click(object sender, EventArgs e)
         {
-            SaveFileDialog SaveFileDialog1 = new SaveFileDialog();
-            SaveFileDialog1.Filter = "XML形式(*.xml)|*.xml";
-            if (SaveFileDialog1.ShowDialog() != DialogResult.OK) return;
-            SaveScene(SaveFileDialog1.FileName);
+            using (SaveFileDialog SaveFileDialog1 = new SaveFileDialog())
+            {
+                SaveFileDialog1.Filter = "XML形式(*.xml)|*.xml";
+                if (SaveFileDialog1.ShowDialog() != DialogResult.OK) return;
+                SaveScene(SaveFileDialog1.FileName);
+            }
         }
 
         private void menuAddComponent_Click(object sender, EventArgs e)

@@ -161,12 +161,14 @@ namespace HFS
 
             if (LWfile.ShowDialog() != DialogResult.OK)
             {
+                LWfile.Dispose();
                 return;
             }
 
             // Backslashes become forward slashes, so "C:\\data\\a.wf" is stored as "C:/data/a.wf".
             this.textWFFileName.Text = LWfile.FileName.Replace("\\", "/");
             LoadComponentFile(2, LWfile.FileName);
+            LWfile.Dispose();
         }
 
         private void buttonWFMaskFile_Click(object sender, EventArgs e)
@@ -177,10 +179,12 @@ namespace HFS
 
             if (Maskfile.ShowDialog() != DialogResult.OK)
             {
+                Maskfile.Dispose();
                 return;
             }
 
             this.textBoxWFMaskFile.Text = Maskfile.FileName.Replace("\\", "/");
+            Maskfile.Dispose();
         }
 
         private void buttonOpen2DFile_Click(object sender, EventArgs e)
@@ -191,11 +195,13 @@ namespace HFS
 
             if (BMPfile.ShowDialog() != DialogResult.OK)
             {
+                BMPfile.Dispose();
                 return;
             }
 
             this.text2DFileName.Text = BMPfile.FileName.Replace("\\", "/");
             LoadComponentFile(0, BMPfile.FileName);
+            BMPfile.Dispose();
         }
 
         private void buttonOpen3DFile_Click(object sender, EventArgs e)
@@ -206,11 +212,13 @@ namespace HFS
 
             if (Meshfile.ShowDialog() != DialogResult.OK)
             {
+                Meshfile.Dispose();
                 return;
             }
 
             this.text3DFileName.Text = Meshfile.FileName.Replace("\\", "/");
             LoadComponentFile(1, Meshfile.FileName);
+            Meshfile.Dispose();
         }
 
         private void button3DSetMaterial_Click(object sender, EventArgs e)
@@ -221,13 +229,17 @@ namespace HFS
 
             if (Texturefile.ShowDialog() != DialogResult.OK)
             {
+                Texturefile.Dispose();
                 return;
             }
 
             this.textBoxSelectedMaterialName.Text = Path.GetFileName(Texturefile.FileName);
-            if (AddPMC == null) return;
-            if (AddPMC->material != null) Module1.DeleteMaterialComponent(AddPMC->material, 1u);
-            AddPMC->material = SceneUtil.NewMaterial(Texturefile.FileName);
+            if (AddPMC != null)
+            {
+                if (AddPMC->material != null) Module1.DeleteMaterialComponent(AddPMC->material, 1u);
+                AddPMC->material = SceneUtil.NewMaterial(Texturefile.FileName);
+            }
+            Texturefile.Dispose();
         }
 
         // Makes the tab's own component from a file; its size at rate 1 comes from the file. A file

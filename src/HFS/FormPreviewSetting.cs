@@ -1613,6 +1613,7 @@ namespace HFS {
                 oldColor = System.Drawing.Color.FromArgb(Alpha, c);
                 PictureBox.BackColor = oldColor;
             }
+            ColorDialog.Dispose();
         }
         
         private void pictureBox_HoloFrameColor_Click(object sender, System.EventArgs e) {
