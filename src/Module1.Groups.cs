@@ -16,7 +16,7 @@ internal partial class Module1
         {
             // The first index where the point arrays differ stops the scan and decides the result.
             // Later entries are never compared.
-            if (!PointArraysEqual((PointArray*)dgs((PaddedRecordG*)self, (ulong)i), (PointArray*)bvd((PaddedRecordG*)rhs, (ulong)i)))
+            if (!PointArraysEqual((PointArray*)GetPolygonAt((PolygonVector*)self, (ulong)i), (PointArray*)GetPolygonAt((PolygonVector*)rhs, (ulong)i)))
             {
                 result = false;
                 break;
@@ -49,19 +49,19 @@ internal partial class Module1
         int i = 0;
         while (i < GetPolygonCountChecked(self))
         {
-            TransformPointArray((PointArray*)dgs((PaddedRecordG*)self, (ulong)i), matrix);
+            TransformPointArray((PointArray*)GetPolygonAt((PolygonVector*)self, (ulong)i), matrix);
             i++;
         }
         return self;
     }
     /// <summary>
-    /// Order matters here: bqn runs first, and the group is then moved by the offset from whatever
-    /// state bqn leaves. Swapping the calls would apply the offset before that step.
+    /// Order matters here: CenterPolygon runs first, and the group is then moved by the offset from
+    /// whatever state CenterPolygon leaves. Swapping the calls would apply the offset before that step.
     /// </summary>
     internal static unsafe void ResetAndTranslate(GroupEntry* self, Vector* offset)
     {
-        bqn(self);
-        SubtractVectorFromPoints(self, offset);
+        CenterPolygon(self);
+        TranslatePolygon(self, offset);
     }
     /// <summary>
     /// Builds the upper bounding corner of the group by taking, per component, the largest value
@@ -74,31 +74,31 @@ internal partial class Module1
         double y;
         // The group must hold at least one polygon, because element 0 is read before the count is
         // checked; an empty group gives no starting value.
-        double x = GetPointArrayMaxX((PointArray*)bve((PaddedRecordG*)self, 0UL));
-        y = GetPointArrayMaxZ((PointArray*)bve((PaddedRecordG*)self, 0UL));
-        z = GetPointArrayCenterY((PointArray*)bve((PaddedRecordG*)self, 0UL));
+        double x = GetPointArrayMaxX((PointArray*)GetPolygonAt((PolygonVector*)self, 0UL));
+        y = GetPointArrayMaxY((PointArray*)GetPolygonAt((PolygonVector*)self, 0UL));
+        z = GetPointArrayMaxZ((PointArray*)GetPolygonAt((PolygonVector*)self, 0UL));
         i = 1;
         // The loop starts at 1 because element 0 already seeded x, y and z. The count is read
         // again on every pass, so it is not cached.
         while (i < GetPolygonCountChecked(self))
         {
-            if (x < GetPointArrayMaxX((PointArray*)bve((PaddedRecordG*)self, (ulong)i)))
+            if (x < GetPointArrayMaxX((PointArray*)GetPolygonAt((PolygonVector*)self, (ulong)i)))
             {
-                x = GetPointArrayMaxX((PointArray*)bve((PaddedRecordG*)self, (ulong)i));
+                x = GetPointArrayMaxX((PointArray*)GetPolygonAt((PolygonVector*)self, (ulong)i));
             }
-            if (y < GetPointArrayMaxZ((PointArray*)bve((PaddedRecordG*)self, (ulong)i)))
+            if (y < GetPointArrayMaxY((PointArray*)GetPolygonAt((PolygonVector*)self, (ulong)i)))
             {
-                y = GetPointArrayMaxZ((PointArray*)bve((PaddedRecordG*)self, (ulong)i));
+                y = GetPointArrayMaxY((PointArray*)GetPolygonAt((PolygonVector*)self, (ulong)i));
             }
-            if (z < GetPointArrayCenterY((PointArray*)bve((PaddedRecordG*)self, (ulong)i)))
+            if (z < GetPointArrayMaxZ((PointArray*)GetPolygonAt((PolygonVector*)self, (ulong)i)))
             {
-                z = GetPointArrayCenterY((PointArray*)bve((PaddedRecordG*)self, (ulong)i));
+                z = GetPointArrayMaxZ((PointArray*)GetPolygonAt((PolygonVector*)self, (ulong)i));
             }
             i++;
         }
         // Only the caller's vector is written, and the polygons are left unchanged. For example,
         // maxima of (1,5,2) and (3,4,2) give a corner of (3,5,2).
-        cjt(corner, x, y, z);
+        InitVector(corner, x, y, z);
         return corner;
     }
     /// <summary>
@@ -111,43 +111,43 @@ internal partial class Module1
         double z;
         double y;
         // Seeded from element 0, so an empty group leaves nothing valid to compare against.
-        double x = GetPointArrayMaxY((PointArray*)bve((PaddedRecordG*)self, 0UL));
-        y = GetPointArrayCenterX((PointArray*)bve((PaddedRecordG*)self, 0UL));
-        z = GetPointArrayCenterZ((PointArray*)bve((PaddedRecordG*)self, 0UL));
+        double x = GetPointArrayMinX((PointArray*)GetPolygonAt((PolygonVector*)self, 0UL));
+        y = GetPointArrayMinY((PointArray*)GetPolygonAt((PolygonVector*)self, 0UL));
+        z = GetPointArrayMinZ((PointArray*)GetPolygonAt((PolygonVector*)self, 0UL));
         i = 1;
         while (i < GetPolygonCountChecked(self))
         {
-            if (x > GetPointArrayMaxY((PointArray*)bve((PaddedRecordG*)self, (ulong)i)))
+            if (x > GetPointArrayMinX((PointArray*)GetPolygonAt((PolygonVector*)self, (ulong)i)))
             {
-                x = GetPointArrayMaxY((PointArray*)bve((PaddedRecordG*)self, (ulong)i));
+                x = GetPointArrayMinX((PointArray*)GetPolygonAt((PolygonVector*)self, (ulong)i));
             }
-            if (y > GetPointArrayCenterX((PointArray*)bve((PaddedRecordG*)self, (ulong)i)))
+            if (y > GetPointArrayMinY((PointArray*)GetPolygonAt((PolygonVector*)self, (ulong)i)))
             {
-                y = GetPointArrayCenterX((PointArray*)bve((PaddedRecordG*)self, (ulong)i));
+                y = GetPointArrayMinY((PointArray*)GetPolygonAt((PolygonVector*)self, (ulong)i));
             }
-            if (z > GetPointArrayCenterZ((PointArray*)bve((PaddedRecordG*)self, (ulong)i)))
+            if (z > GetPointArrayMinZ((PointArray*)GetPolygonAt((PolygonVector*)self, (ulong)i)))
             {
-                z = GetPointArrayCenterZ((PointArray*)bve((PaddedRecordG*)self, (ulong)i));
+                z = GetPointArrayMinZ((PointArray*)GetPolygonAt((PolygonVector*)self, (ulong)i));
             }
             i++;
         }
-        cjt(corner, x, y, z);
+        InitVector(corner, x, y, z);
         return corner;
     }
     /// <summary>
     /// Returns one extreme of the group as a single double. It reads element 0 first, so the group
     /// must not be empty.
     /// </summary>
-    internal static unsafe double GetPolygonMaxY(GroupEntry* self)
+    internal static unsafe double GetPolygonMaxX(GroupEntry* self)
     {
         int i;
-        double value = GetPointArrayMaxX((PointArray*)bve((PaddedRecordG*)self, 0UL));
+        double value = GetPointArrayMaxX((PointArray*)GetPolygonAt((PolygonVector*)self, 0UL));
         i = 1;
         while (i < GetPolygonCountChecked(self))
         {
-            if (value < GetPointArrayMaxX((PointArray*)bve((PaddedRecordG*)self, (ulong)i)))
+            if (value < GetPointArrayMaxX((PointArray*)GetPolygonAt((PolygonVector*)self, (ulong)i)))
             {
-                value = GetPointArrayMaxX((PointArray*)bve((PaddedRecordG*)self, (ulong)i));
+                value = GetPointArrayMaxX((PointArray*)GetPolygonAt((PolygonVector*)self, (ulong)i));
             }
             i++;
         }
@@ -156,46 +156,46 @@ internal partial class Module1
     /// <summary>
     /// This scan is bounded by GetPolygonCount, while the max scans use GetPolygonCountChecked.
     /// </summary>
-    internal static unsafe double GetPolygonMinY(GroupEntry* self)
-    {
-        int i;
-        double value = GetPointArrayMaxY((PointArray*)bve((PaddedRecordG*)self, 0UL));
-        i = 1;
-        while (i < GetPolygonCount(self))
-        {
-            if (value > GetPointArrayMaxY((PointArray*)bve((PaddedRecordG*)self, (ulong)i)))
-            {
-                value = GetPointArrayMaxY((PointArray*)bve((PaddedRecordG*)self, (ulong)i));
-            }
-            i++;
-        }
-        return value;
-    }
-    internal static unsafe double GetPolygonMaxX(GroupEntry* self)
-    {
-        int i;
-        double value = GetPointArrayMaxZ((PointArray*)bve((PaddedRecordG*)self, 0UL));
-        i = 1;
-        while (i < GetPolygonCountChecked(self))
-        {
-            if (value < GetPointArrayMaxZ((PointArray*)bve((PaddedRecordG*)self, (ulong)i)))
-            {
-                value = GetPointArrayMaxZ((PointArray*)bve((PaddedRecordG*)self, (ulong)i));
-            }
-            i++;
-        }
-        return value;
-    }
     internal static unsafe double GetPolygonMinX(GroupEntry* self)
     {
         int i;
-        double value = GetPointArrayCenterX((PointArray*)bve((PaddedRecordG*)self, 0UL));
+        double value = GetPointArrayMinX((PointArray*)GetPolygonAt((PolygonVector*)self, 0UL));
         i = 1;
         while (i < GetPolygonCount(self))
         {
-            if (value > GetPointArrayCenterX((PointArray*)bve((PaddedRecordG*)self, (ulong)i)))
+            if (value > GetPointArrayMinX((PointArray*)GetPolygonAt((PolygonVector*)self, (ulong)i)))
             {
-                value = GetPointArrayCenterX((PointArray*)bve((PaddedRecordG*)self, (ulong)i));
+                value = GetPointArrayMinX((PointArray*)GetPolygonAt((PolygonVector*)self, (ulong)i));
+            }
+            i++;
+        }
+        return value;
+    }
+    internal static unsafe double GetPolygonMaxY(GroupEntry* self)
+    {
+        int i;
+        double value = GetPointArrayMaxY((PointArray*)GetPolygonAt((PolygonVector*)self, 0UL));
+        i = 1;
+        while (i < GetPolygonCountChecked(self))
+        {
+            if (value < GetPointArrayMaxY((PointArray*)GetPolygonAt((PolygonVector*)self, (ulong)i)))
+            {
+                value = GetPointArrayMaxY((PointArray*)GetPolygonAt((PolygonVector*)self, (ulong)i));
+            }
+            i++;
+        }
+        return value;
+    }
+    internal static unsafe double GetPolygonMinY(GroupEntry* self)
+    {
+        int i;
+        double value = GetPointArrayMinY((PointArray*)GetPolygonAt((PolygonVector*)self, 0UL));
+        i = 1;
+        while (i < GetPolygonCount(self))
+        {
+            if (value > GetPointArrayMinY((PointArray*)GetPolygonAt((PolygonVector*)self, (ulong)i)))
+            {
+                value = GetPointArrayMinY((PointArray*)GetPolygonAt((PolygonVector*)self, (ulong)i));
             }
             i++;
         }
@@ -204,13 +204,13 @@ internal partial class Module1
     internal static unsafe double GetPolygonMaxZ(GroupEntry* self)
     {
         int i;
-        double value = GetPointArrayCenterY((PointArray*)bve((PaddedRecordG*)self, 0UL));
+        double value = GetPointArrayMaxZ((PointArray*)GetPolygonAt((PolygonVector*)self, 0UL));
         i = 1;
         while (i < GetPolygonCountChecked(self))
         {
-            if (value < GetPointArrayCenterY((PointArray*)bve((PaddedRecordG*)self, (ulong)i)))
+            if (value < GetPointArrayMaxZ((PointArray*)GetPolygonAt((PolygonVector*)self, (ulong)i)))
             {
-                value = GetPointArrayCenterY((PointArray*)bve((PaddedRecordG*)self, (ulong)i));
+                value = GetPointArrayMaxZ((PointArray*)GetPolygonAt((PolygonVector*)self, (ulong)i));
             }
             i++;
         }
@@ -219,56 +219,56 @@ internal partial class Module1
     internal static unsafe double GetPolygonMinZ(GroupEntry* self)
     {
         int i;
-        double value = GetPointArrayCenterZ((PointArray*)bve((PaddedRecordG*)self, 0UL));
+        double value = GetPointArrayMinZ((PointArray*)GetPolygonAt((PolygonVector*)self, 0UL));
         i = 1;
         while (i < GetPolygonCount(self))
         {
-            if (value > GetPointArrayCenterZ((PointArray*)bve((PaddedRecordG*)self, (ulong)i)))
+            if (value > GetPointArrayMinZ((PointArray*)GetPolygonAt((PolygonVector*)self, (ulong)i)))
             {
-                value = GetPointArrayCenterZ((PointArray*)bve((PaddedRecordG*)self, (ulong)i));
+                value = GetPointArrayMinZ((PointArray*)GetPolygonAt((PolygonVector*)self, (ulong)i));
             }
             i++;
         }
         return value;
     }
-    internal static unsafe GroupMeta* ClearPolyline(GroupMeta* self)
+    internal static unsafe GroupMeta* InitPolyline(GroupMeta* self)
     {
-        // Passing 0 to bvj sets up an empty polyline group; the overload below copies from source
-        // instead.
-        bvj((PaddedRecordJ*)self, 0UL);
+        // Passing 0 to InitLineSegmentList sets up an empty polyline group; the overload below copies
+        // from source instead.
+        InitLineSegmentList((LineSegmentVector*)self, 0UL);
         return self;
     }
     [SpecialName]
     internal static unsafe GroupMeta* CopyPolyline(GroupMeta* self, GroupMeta* source)
     {
-        bvj((PaddedRecordJ*)self, (PaddedRecordJ*)source);
+        InitLineSegmentList((LineSegmentVector*)self, (LineSegmentVector*)source);
         return self;
     }
     /// <summary>
-    /// PolylineCount and PolylinePointCount both return the same bvm value narrowed to int. A count
-    /// above int.MaxValue would wrap to a negative number and make the loops that use it run zero
-    /// times.
+    /// PolylineCount and PolylinePointCount both return the same GetLineSegmentListSize value narrowed
+    /// to int. A count above int.MaxValue would wrap to a negative number and make the loops that use
+    /// it run zero times.
     /// </summary>
     internal static unsafe int PolylineCount(GroupMeta* self)
     {
-        int result = (int)bvm((PaddedRecordJ*)self);
+        int result = (int)GetLineSegmentListSize((LineSegmentVector*)self);
         return result;
     }
     internal static unsafe int PolylinePointCount(GroupMeta* self)
     {
-        int result = (int)bvm((PaddedRecordJ*)self);
+        int result = (int)GetLineSegmentListSize((LineSegmentVector*)self);
         return result;
     }
     internal static unsafe void AddSegment(GroupMeta* self, LineSegment* segment)
     {
-        bvp((PaddedRecordJ*)self, segment);
+        PushLineSegment((LineSegmentVector*)self, segment);
     }
     internal static unsafe void FreePolyline(GroupMeta* self)
     {
-        bvq((PaddedRecordJ*)self);
+        ClearLineSegmentList((LineSegmentVector*)self);
     }
     /// <summary>
-    /// Scales every point array in place with rhs through AppendPoint and returns self. The count
+    /// Scales every point array in place with rhs through ScalePointArray and returns self. The count
     /// is re-read on each pass, so the loop body must not change the group's size.
     /// </summary>
     internal static unsafe GroupMeta* ScalePolyline(GroupMeta* self, Vector* rhs)
@@ -276,7 +276,7 @@ internal partial class Module1
         int i = 0;
         while (i < PolylinePointCount(self))
         {
-            AppendPoint((PointArray*)dgu((PaddedRecordJ*)self, (ulong)i), rhs);
+            ScalePointArray((PointArray*)GetLineSegmentAt((LineSegmentVector*)self, (ulong)i), rhs);
             i++;
         }
         return self;
@@ -289,7 +289,7 @@ internal partial class Module1
         int i = 0;
         while (i < PolylinePointCount(self))
         {
-            AddPointToArray((PointArray*)dgu((PaddedRecordJ*)self, (ulong)i), rhs);
+            TranslatePointArray((PointArray*)GetLineSegmentAt((LineSegmentVector*)self, (ulong)i), rhs);
             i++;
         }
         return self;
@@ -303,7 +303,7 @@ internal partial class Module1
         int i = 0;
         while (i < PolylinePointCount(self))
         {
-            MultiplyPointArray((PointArray*)dgu((PaddedRecordJ*)self, (ulong)i), mat);
+            MultiplyPointArray((PointArray*)GetLineSegmentAt((LineSegmentVector*)self, (ulong)i), mat);
             i++;
         }
         return self;
@@ -315,9 +315,8 @@ internal partial class Module1
         int i = 0;
         while (i < PolylinePointCount(self))
         {
-            // The elements from self come from dgu and the ones from rhs from bvn; both are
-            // indexed by the same i.
-            if (!LineSegmentsEqual(dgu((PaddedRecordJ*)self, (ulong)i), bvn((PaddedRecordJ*)rhs, (ulong)i)))
+            // The elements of self and of rhs are indexed by the same i.
+            if (!LineSegmentsEqual(GetLineSegmentAt((LineSegmentVector*)self, (ulong)i), GetLineSegmentAt((LineSegmentVector*)rhs, (ulong)i)))
             {
                 result = false;
                 break;
@@ -346,50 +345,51 @@ internal partial class Module1
         int i = 0;
         while (i < PolylinePointCount(self))
         {
-            TransformPointArray((PointArray*)dgu((PaddedRecordJ*)self, (ulong)i), matrix);
+            TransformPointArray((PointArray*)GetLineSegmentAt((LineSegmentVector*)self, (ulong)i), matrix);
             i++;
         }
         return self;
     }
     /// <summary>
-    /// bqn's counterpart for polylines is brr, and it runs before the translation, so the offset
-    /// lands on the state brr leaves rather than adding to the earlier position.
+    /// CenterPolygon's counterpart for polylines is CenterPolyline, and it runs before the
+    /// translation, so the offset lands on the state CenterPolyline leaves rather than adding to the
+    /// earlier position.
     /// </summary>
     internal static unsafe void ReplacePolylineOffset(GroupMeta* self, Vector* offset)
     {
-        brr(self);
+        CenterPolyline(self);
         TranslatePolyline(self, offset);
     }
     /// <summary>
-    /// Seeded from element 0 through bvo, so the polyline group must not be empty.
+    /// Seeded from element 0 through GetLineSegmentAt, so the polyline group must not be empty.
     /// </summary>
     internal static unsafe Vector* GetPolylineMaxCorner(GroupMeta* self, Vector* corner)
     {
         int i;
         double z;
         double y;
-        double x = GetPointArrayMaxX((PointArray*)bvo((PaddedRecordJ*)self, 0UL));
-        y = GetPointArrayMaxZ((PointArray*)bvo((PaddedRecordJ*)self, 0UL));
-        z = GetPointArrayCenterY((PointArray*)bvo((PaddedRecordJ*)self, 0UL));
+        double x = GetPointArrayMaxX((PointArray*)GetLineSegmentAt((LineSegmentVector*)self, 0UL));
+        y = GetPointArrayMaxY((PointArray*)GetLineSegmentAt((LineSegmentVector*)self, 0UL));
+        z = GetPointArrayMaxZ((PointArray*)GetLineSegmentAt((LineSegmentVector*)self, 0UL));
         i = 1;
         // The count is re-read on each pass, and the corner is written only after the whole scan.
         while (i < PolylinePointCount(self))
         {
-            if (x < GetPointArrayMaxX((PointArray*)bvo((PaddedRecordJ*)self, (ulong)i)))
+            if (x < GetPointArrayMaxX((PointArray*)GetLineSegmentAt((LineSegmentVector*)self, (ulong)i)))
             {
-                x = GetPointArrayMaxX((PointArray*)bvo((PaddedRecordJ*)self, (ulong)i));
+                x = GetPointArrayMaxX((PointArray*)GetLineSegmentAt((LineSegmentVector*)self, (ulong)i));
             }
-            if (y < GetPointArrayMaxZ((PointArray*)bvo((PaddedRecordJ*)self, (ulong)i)))
+            if (y < GetPointArrayMaxY((PointArray*)GetLineSegmentAt((LineSegmentVector*)self, (ulong)i)))
             {
-                y = GetPointArrayMaxZ((PointArray*)bvo((PaddedRecordJ*)self, (ulong)i));
+                y = GetPointArrayMaxY((PointArray*)GetLineSegmentAt((LineSegmentVector*)self, (ulong)i));
             }
-            if (z < GetPointArrayCenterY((PointArray*)bvo((PaddedRecordJ*)self, (ulong)i)))
+            if (z < GetPointArrayMaxZ((PointArray*)GetLineSegmentAt((LineSegmentVector*)self, (ulong)i)))
             {
-                z = GetPointArrayCenterY((PointArray*)bvo((PaddedRecordJ*)self, (ulong)i));
+                z = GetPointArrayMaxZ((PointArray*)GetLineSegmentAt((LineSegmentVector*)self, (ulong)i));
             }
             i++;
         }
-        cjt(corner, x, y, z);
+        InitVector(corner, x, y, z);
         return corner;
     }
     internal static unsafe Vector* GetPolylineMinCorner(GroupMeta* self, Vector* corner)
@@ -397,39 +397,39 @@ internal partial class Module1
         int i;
         double z;
         double y;
-        double x = GetPointArrayMaxY((PointArray*)bvo((PaddedRecordJ*)self, 0UL));
-        y = GetPointArrayCenterX((PointArray*)bvo((PaddedRecordJ*)self, 0UL));
-        z = GetPointArrayCenterZ((PointArray*)bvo((PaddedRecordJ*)self, 0UL));
+        double x = GetPointArrayMinX((PointArray*)GetLineSegmentAt((LineSegmentVector*)self, 0UL));
+        y = GetPointArrayMinY((PointArray*)GetLineSegmentAt((LineSegmentVector*)self, 0UL));
+        z = GetPointArrayMinZ((PointArray*)GetLineSegmentAt((LineSegmentVector*)self, 0UL));
         i = 1;
         while (i < PolylinePointCount(self))
         {
-            if (x > GetPointArrayMaxY((PointArray*)bvo((PaddedRecordJ*)self, (ulong)i)))
+            if (x > GetPointArrayMinX((PointArray*)GetLineSegmentAt((LineSegmentVector*)self, (ulong)i)))
             {
-                x = GetPointArrayMaxY((PointArray*)bvo((PaddedRecordJ*)self, (ulong)i));
+                x = GetPointArrayMinX((PointArray*)GetLineSegmentAt((LineSegmentVector*)self, (ulong)i));
             }
-            if (y > GetPointArrayCenterX((PointArray*)bvo((PaddedRecordJ*)self, (ulong)i)))
+            if (y > GetPointArrayMinY((PointArray*)GetLineSegmentAt((LineSegmentVector*)self, (ulong)i)))
             {
-                y = GetPointArrayCenterX((PointArray*)bvo((PaddedRecordJ*)self, (ulong)i));
+                y = GetPointArrayMinY((PointArray*)GetLineSegmentAt((LineSegmentVector*)self, (ulong)i));
             }
-            if (z > GetPointArrayCenterZ((PointArray*)bvo((PaddedRecordJ*)self, (ulong)i)))
+            if (z > GetPointArrayMinZ((PointArray*)GetLineSegmentAt((LineSegmentVector*)self, (ulong)i)))
             {
-                z = GetPointArrayCenterZ((PointArray*)bvo((PaddedRecordJ*)self, (ulong)i));
+                z = GetPointArrayMinZ((PointArray*)GetLineSegmentAt((LineSegmentVector*)self, (ulong)i));
             }
             i++;
         }
-        cjt(corner, x, y, z);
+        InitVector(corner, x, y, z);
         return corner;
     }
-    internal static unsafe double GetPolylineMaxY(GroupMeta* self)
+    internal static unsafe double GetPolylineMaxX(GroupMeta* self)
     {
         int i;
-        double value = GetPointArrayMaxX((PointArray*)bvo((PaddedRecordJ*)self, 0UL));
+        double value = GetPointArrayMaxX((PointArray*)GetLineSegmentAt((LineSegmentVector*)self, 0UL));
         i = 1;
         while (i < PolylinePointCount(self))
         {
-            if (value < GetPointArrayMaxX((PointArray*)bvo((PaddedRecordJ*)self, (ulong)i)))
+            if (value < GetPointArrayMaxX((PointArray*)GetLineSegmentAt((LineSegmentVector*)self, (ulong)i)))
             {
-                value = GetPointArrayMaxX((PointArray*)bvo((PaddedRecordJ*)self, (ulong)i));
+                value = GetPointArrayMaxX((PointArray*)GetLineSegmentAt((LineSegmentVector*)self, (ulong)i));
             }
             i++;
         }
@@ -438,46 +438,46 @@ internal partial class Module1
     /// <summary>
     /// Bounded by PolylineCount, which returns the same value as PolylinePointCount.
     /// </summary>
-    internal static unsafe double GetPolylineMinY(GroupMeta* self)
-    {
-        int i;
-        double value = GetPointArrayMaxY((PointArray*)bvo((PaddedRecordJ*)self, 0UL));
-        i = 1;
-        while (i < PolylineCount(self))
-        {
-            if (value > GetPointArrayMaxY((PointArray*)bvo((PaddedRecordJ*)self, (ulong)i)))
-            {
-                value = GetPointArrayMaxY((PointArray*)bvo((PaddedRecordJ*)self, (ulong)i));
-            }
-            i++;
-        }
-        return value;
-    }
-    internal static unsafe double GetPolylineMaxX(GroupMeta* self)
-    {
-        int i;
-        double value = GetPointArrayMaxZ((PointArray*)bvo((PaddedRecordJ*)self, 0UL));
-        i = 1;
-        while (i < PolylinePointCount(self))
-        {
-            if (value < GetPointArrayMaxZ((PointArray*)bvo((PaddedRecordJ*)self, (ulong)i)))
-            {
-                value = GetPointArrayMaxZ((PointArray*)bvo((PaddedRecordJ*)self, (ulong)i));
-            }
-            i++;
-        }
-        return value;
-    }
     internal static unsafe double GetPolylineMinX(GroupMeta* self)
     {
         int i;
-        double value = GetPointArrayCenterX((PointArray*)bvo((PaddedRecordJ*)self, 0UL));
+        double value = GetPointArrayMinX((PointArray*)GetLineSegmentAt((LineSegmentVector*)self, 0UL));
         i = 1;
         while (i < PolylineCount(self))
         {
-            if (value > GetPointArrayCenterX((PointArray*)bvo((PaddedRecordJ*)self, (ulong)i)))
+            if (value > GetPointArrayMinX((PointArray*)GetLineSegmentAt((LineSegmentVector*)self, (ulong)i)))
             {
-                value = GetPointArrayCenterX((PointArray*)bvo((PaddedRecordJ*)self, (ulong)i));
+                value = GetPointArrayMinX((PointArray*)GetLineSegmentAt((LineSegmentVector*)self, (ulong)i));
+            }
+            i++;
+        }
+        return value;
+    }
+    internal static unsafe double GetPolylineMaxY(GroupMeta* self)
+    {
+        int i;
+        double value = GetPointArrayMaxY((PointArray*)GetLineSegmentAt((LineSegmentVector*)self, 0UL));
+        i = 1;
+        while (i < PolylinePointCount(self))
+        {
+            if (value < GetPointArrayMaxY((PointArray*)GetLineSegmentAt((LineSegmentVector*)self, (ulong)i)))
+            {
+                value = GetPointArrayMaxY((PointArray*)GetLineSegmentAt((LineSegmentVector*)self, (ulong)i));
+            }
+            i++;
+        }
+        return value;
+    }
+    internal static unsafe double GetPolylineMinY(GroupMeta* self)
+    {
+        int i;
+        double value = GetPointArrayMinY((PointArray*)GetLineSegmentAt((LineSegmentVector*)self, 0UL));
+        i = 1;
+        while (i < PolylineCount(self))
+        {
+            if (value > GetPointArrayMinY((PointArray*)GetLineSegmentAt((LineSegmentVector*)self, (ulong)i)))
+            {
+                value = GetPointArrayMinY((PointArray*)GetLineSegmentAt((LineSegmentVector*)self, (ulong)i));
             }
             i++;
         }
@@ -486,13 +486,13 @@ internal partial class Module1
     internal static unsafe double GetPolylineMaxZ(GroupMeta* self)
     {
         int i;
-        double value = GetPointArrayCenterY((PointArray*)bvo((PaddedRecordJ*)self, 0UL));
+        double value = GetPointArrayMaxZ((PointArray*)GetLineSegmentAt((LineSegmentVector*)self, 0UL));
         i = 1;
         while (i < PolylinePointCount(self))
         {
-            if (value < GetPointArrayCenterY((PointArray*)bvo((PaddedRecordJ*)self, (ulong)i)))
+            if (value < GetPointArrayMaxZ((PointArray*)GetLineSegmentAt((LineSegmentVector*)self, (ulong)i)))
             {
-                value = GetPointArrayCenterY((PointArray*)bvo((PaddedRecordJ*)self, (ulong)i));
+                value = GetPointArrayMaxZ((PointArray*)GetLineSegmentAt((LineSegmentVector*)self, (ulong)i));
             }
             i++;
         }
@@ -501,52 +501,52 @@ internal partial class Module1
     internal static unsafe double GetPolylineMinZ(GroupMeta* self)
     {
         int i;
-        double value = GetPointArrayCenterZ((PointArray*)bvo((PaddedRecordJ*)self, 0UL));
+        double value = GetPointArrayMinZ((PointArray*)GetLineSegmentAt((LineSegmentVector*)self, 0UL));
         i = 1;
         while (i < PolylineCount(self))
         {
-            if (value > GetPointArrayCenterZ((PointArray*)bvo((PaddedRecordJ*)self, (ulong)i)))
+            if (value > GetPointArrayMinZ((PointArray*)GetLineSegmentAt((LineSegmentVector*)self, (ulong)i)))
             {
-                value = GetPointArrayCenterZ((PointArray*)bvo((PaddedRecordJ*)self, (ulong)i));
+                value = GetPointArrayMinZ((PointArray*)GetLineSegmentAt((LineSegmentVector*)self, (ulong)i));
             }
             i++;
         }
         return value;
     }
-    internal static unsafe PolygonInfo* ClearFaceSet(PolygonInfo* self)
+    internal static unsafe PolygonInfo* InitFaceSet(PolygonInfo* self)
     {
-        // Passing 0 to bup sets up an empty face set; CopyFaceSet calls the overload that copies
-        // from source.
-        bup((PaddedRecordD*)self, 0UL);
+        // Passing 0 to InitFaceSetList sets up an empty face set; CopyFaceSet calls the overload that
+        // copies from source.
+        InitFaceSetList((FaceSetVector*)self, 0UL);
         return self;
     }
     [SpecialName]
     internal static unsafe PolygonInfo* CopyFaceSet(PolygonInfo* self, PolygonInfo* source)
     {
-        bup((PaddedRecordD*)self, (PaddedRecordD*)source);
+        InitFaceSetList((FaceSetVector*)self, (FaceSetVector*)source);
         return self;
     }
     /// <summary>
-    /// FaceSetCount and FaceSetSize return the same bus value cast to int, so the same overflow
-    /// rule as the polyline counts applies.
+    /// FaceSetCount and FaceSetSize return the same GetFaceSetListSize value cast to int, so the same
+    /// overflow rule as the polyline counts applies.
     /// </summary>
     internal static unsafe int FaceSetCount(PolygonInfo* self)
     {
-        int result = (int)bus((PaddedRecordD*)self);
+        int result = (int)GetFaceSetListSize((FaceSetVector*)self);
         return result;
     }
     internal static unsafe int FaceSetSize(PolygonInfo* self)
     {
-        int result = (int)bus((PaddedRecordD*)self);
+        int result = (int)GetFaceSetListSize((FaceSetVector*)self);
         return result;
     }
     internal static unsafe void SetFaceSetData(PolygonInfo* self, IndexedFaceSet* faceSet)
     {
-        buv((PaddedRecordD*)self, faceSet);
+        PushFaceSet((FaceSetVector*)self, faceSet);
     }
     internal static unsafe void ClearFaceSetData(PolygonInfo* self)
     {
-        buw((PaddedRecordD*)self);
+        ClearFaceSetList((FaceSetVector*)self);
     }
     /// <summary>
     /// Scales each face-set point array in place and returns self for chaining.
@@ -556,7 +556,7 @@ internal partial class Module1
         int i = 0;
         while (i < FaceSetSize(self))
         {
-            AppendPoint((PointArray*)dgq((PaddedRecordD*)self, (ulong)i), rhs);
+            ScalePointArray((PointArray*)GetFaceSetAt((FaceSetVector*)self, (ulong)i), rhs);
             i++;
         }
         return self;
@@ -566,7 +566,7 @@ internal partial class Module1
         int i = 0;
         while (i < FaceSetSize(self))
         {
-            AddPointToArray((PointArray*)dgq((PaddedRecordD*)self, (ulong)i), rhs);
+            TranslatePointArray((PointArray*)GetFaceSetAt((FaceSetVector*)self, (ulong)i), rhs);
             i++;
         }
         return self;
@@ -576,7 +576,7 @@ internal partial class Module1
         int i = 0;
         while (i < FaceSetSize(self))
         {
-            MultiplyPointArray((PointArray*)dgq((PaddedRecordD*)self, (ulong)i), mat);
+            MultiplyPointArray((PointArray*)GetFaceSetAt((FaceSetVector*)self, (ulong)i), mat);
             i++;
         }
         return self;
@@ -588,7 +588,7 @@ internal partial class Module1
         int i = 0;
         while (i < FaceSetSize(self))
         {
-            if (!PointArraysEqual((PointArray*)dgq((PaddedRecordD*)self, (ulong)i), (PointArray*)but((PaddedRecordD*)rhs, (ulong)i)))
+            if (!PointArraysEqual((PointArray*)GetFaceSetAt((FaceSetVector*)self, (ulong)i), (PointArray*)GetFaceSetAt((FaceSetVector*)rhs, (ulong)i)))
             {
                 result = false;
                 break;
@@ -617,22 +617,22 @@ internal partial class Module1
         int i = 0;
         while (i < FaceSetSize(self))
         {
-            TransformPointArray((PointArray*)dgq((PaddedRecordD*)self, (ulong)i), matrix);
+            TransformPointArray((PointArray*)GetFaceSetAt((FaceSetVector*)self, (ulong)i), matrix);
             i++;
         }
         return self;
     }
     /// <summary>
-    /// bsv runs first and the translation second, the same ordering rule as the polygon and
+    /// CenterFaceSet runs first and the translation second, the same ordering rule as the polygon and
     /// polyline versions.
     /// </summary>
     internal static unsafe void ReplaceFaceSetOffset(PolygonInfo* self, Vector* offset)
     {
-        bsv(self);
+        CenterFaceSet(self);
         TranslateFaceSet(self, offset);
     }
     /// <summary>
-    /// Seeded from element 0 through buu, so the face set must hold at least one entry.
+    /// Seeded from element 0 through GetFaceSetAt, so the face set must hold at least one entry.
     /// IsFaceSetEmpty can be used to check this first.
     /// </summary>
     internal static unsafe Vector* GetFaceSetMaxCorner(PolygonInfo* self, Vector* corner)
@@ -640,27 +640,27 @@ internal partial class Module1
         int i;
         double z;
         double y;
-        double x = GetPointArrayMaxX((PointArray*)buu((PaddedRecordD*)self, 0UL));
-        y = GetPointArrayMaxZ((PointArray*)buu((PaddedRecordD*)self, 0UL));
-        z = GetPointArrayCenterY((PointArray*)buu((PaddedRecordD*)self, 0UL));
+        double x = GetPointArrayMaxX((PointArray*)GetFaceSetAt((FaceSetVector*)self, 0UL));
+        y = GetPointArrayMaxY((PointArray*)GetFaceSetAt((FaceSetVector*)self, 0UL));
+        z = GetPointArrayMaxZ((PointArray*)GetFaceSetAt((FaceSetVector*)self, 0UL));
         i = 1;
         while (i < FaceSetSize(self))
         {
-            if (x < GetPointArrayMaxX((PointArray*)buu((PaddedRecordD*)self, (ulong)i)))
+            if (x < GetPointArrayMaxX((PointArray*)GetFaceSetAt((FaceSetVector*)self, (ulong)i)))
             {
-                x = GetPointArrayMaxX((PointArray*)buu((PaddedRecordD*)self, (ulong)i));
+                x = GetPointArrayMaxX((PointArray*)GetFaceSetAt((FaceSetVector*)self, (ulong)i));
             }
-            if (y < GetPointArrayMaxZ((PointArray*)buu((PaddedRecordD*)self, (ulong)i)))
+            if (y < GetPointArrayMaxY((PointArray*)GetFaceSetAt((FaceSetVector*)self, (ulong)i)))
             {
-                y = GetPointArrayMaxZ((PointArray*)buu((PaddedRecordD*)self, (ulong)i));
+                y = GetPointArrayMaxY((PointArray*)GetFaceSetAt((FaceSetVector*)self, (ulong)i));
             }
-            if (z < GetPointArrayCenterY((PointArray*)buu((PaddedRecordD*)self, (ulong)i)))
+            if (z < GetPointArrayMaxZ((PointArray*)GetFaceSetAt((FaceSetVector*)self, (ulong)i)))
             {
-                z = GetPointArrayCenterY((PointArray*)buu((PaddedRecordD*)self, (ulong)i));
+                z = GetPointArrayMaxZ((PointArray*)GetFaceSetAt((FaceSetVector*)self, (ulong)i));
             }
             i++;
         }
-        cjt(corner, x, y, z);
+        InitVector(corner, x, y, z);
         return corner;
     }
     /// <summary>
@@ -671,69 +671,39 @@ internal partial class Module1
         int i;
         double z;
         double y;
-        double x = GetPointArrayMaxY((PointArray*)buu((PaddedRecordD*)self, 0UL));
-        y = GetPointArrayCenterX((PointArray*)buu((PaddedRecordD*)self, 0UL));
-        z = GetPointArrayCenterZ((PointArray*)buu((PaddedRecordD*)self, 0UL));
+        double x = GetPointArrayMinX((PointArray*)GetFaceSetAt((FaceSetVector*)self, 0UL));
+        y = GetPointArrayMinY((PointArray*)GetFaceSetAt((FaceSetVector*)self, 0UL));
+        z = GetPointArrayMinZ((PointArray*)GetFaceSetAt((FaceSetVector*)self, 0UL));
         i = 1;
         while (i < FaceSetSize(self))
         {
-            if (x > GetPointArrayMaxY((PointArray*)buu((PaddedRecordD*)self, (ulong)i)))
+            if (x > GetPointArrayMinX((PointArray*)GetFaceSetAt((FaceSetVector*)self, (ulong)i)))
             {
-                x = GetPointArrayMaxY((PointArray*)buu((PaddedRecordD*)self, (ulong)i));
+                x = GetPointArrayMinX((PointArray*)GetFaceSetAt((FaceSetVector*)self, (ulong)i));
             }
-            if (y > GetPointArrayCenterX((PointArray*)buu((PaddedRecordD*)self, (ulong)i)))
+            if (y > GetPointArrayMinY((PointArray*)GetFaceSetAt((FaceSetVector*)self, (ulong)i)))
             {
-                y = GetPointArrayCenterX((PointArray*)buu((PaddedRecordD*)self, (ulong)i));
+                y = GetPointArrayMinY((PointArray*)GetFaceSetAt((FaceSetVector*)self, (ulong)i));
             }
-            if (z > GetPointArrayCenterZ((PointArray*)buu((PaddedRecordD*)self, (ulong)i)))
+            if (z > GetPointArrayMinZ((PointArray*)GetFaceSetAt((FaceSetVector*)self, (ulong)i)))
             {
-                z = GetPointArrayCenterZ((PointArray*)buu((PaddedRecordD*)self, (ulong)i));
+                z = GetPointArrayMinZ((PointArray*)GetFaceSetAt((FaceSetVector*)self, (ulong)i));
             }
             i++;
         }
-        cjt(corner, x, y, z);
+        InitVector(corner, x, y, z);
         return corner;
-    }
-    internal static unsafe double GetFaceSetMaxY(PolygonInfo* self)
-    {
-        int i;
-        double value = GetPointArrayMaxX((PointArray*)buu((PaddedRecordD*)self, 0UL));
-        i = 1;
-        while (i < FaceSetSize(self))
-        {
-            if (value < GetPointArrayMaxX((PointArray*)buu((PaddedRecordD*)self, (ulong)i)))
-            {
-                value = GetPointArrayMaxX((PointArray*)buu((PaddedRecordD*)self, (ulong)i));
-            }
-            i++;
-        }
-        return value;
-    }
-    internal static unsafe double GetFaceSetMinY(PolygonInfo* self)
-    {
-        int i;
-        double value = GetPointArrayMaxY((PointArray*)buu((PaddedRecordD*)self, 0UL));
-        i = 1;
-        while (i < FaceSetCount(self))
-        {
-            if (value > GetPointArrayMaxY((PointArray*)buu((PaddedRecordD*)self, (ulong)i)))
-            {
-                value = GetPointArrayMaxY((PointArray*)buu((PaddedRecordD*)self, (ulong)i));
-            }
-            i++;
-        }
-        return value;
     }
     internal static unsafe double GetFaceSetMaxX(PolygonInfo* self)
     {
         int i;
-        double value = GetPointArrayMaxZ((PointArray*)buu((PaddedRecordD*)self, 0UL));
+        double value = GetPointArrayMaxX((PointArray*)GetFaceSetAt((FaceSetVector*)self, 0UL));
         i = 1;
         while (i < FaceSetSize(self))
         {
-            if (value < GetPointArrayMaxZ((PointArray*)buu((PaddedRecordD*)self, (ulong)i)))
+            if (value < GetPointArrayMaxX((PointArray*)GetFaceSetAt((FaceSetVector*)self, (ulong)i)))
             {
-                value = GetPointArrayMaxZ((PointArray*)buu((PaddedRecordD*)self, (ulong)i));
+                value = GetPointArrayMaxX((PointArray*)GetFaceSetAt((FaceSetVector*)self, (ulong)i));
             }
             i++;
         }
@@ -742,13 +712,43 @@ internal partial class Module1
     internal static unsafe double GetFaceSetMinX(PolygonInfo* self)
     {
         int i;
-        double value = GetPointArrayCenterX((PointArray*)buu((PaddedRecordD*)self, 0UL));
+        double value = GetPointArrayMinX((PointArray*)GetFaceSetAt((FaceSetVector*)self, 0UL));
         i = 1;
         while (i < FaceSetCount(self))
         {
-            if (value > GetPointArrayCenterX((PointArray*)buu((PaddedRecordD*)self, (ulong)i)))
+            if (value > GetPointArrayMinX((PointArray*)GetFaceSetAt((FaceSetVector*)self, (ulong)i)))
             {
-                value = GetPointArrayCenterX((PointArray*)buu((PaddedRecordD*)self, (ulong)i));
+                value = GetPointArrayMinX((PointArray*)GetFaceSetAt((FaceSetVector*)self, (ulong)i));
+            }
+            i++;
+        }
+        return value;
+    }
+    internal static unsafe double GetFaceSetMaxY(PolygonInfo* self)
+    {
+        int i;
+        double value = GetPointArrayMaxY((PointArray*)GetFaceSetAt((FaceSetVector*)self, 0UL));
+        i = 1;
+        while (i < FaceSetSize(self))
+        {
+            if (value < GetPointArrayMaxY((PointArray*)GetFaceSetAt((FaceSetVector*)self, (ulong)i)))
+            {
+                value = GetPointArrayMaxY((PointArray*)GetFaceSetAt((FaceSetVector*)self, (ulong)i));
+            }
+            i++;
+        }
+        return value;
+    }
+    internal static unsafe double GetFaceSetMinY(PolygonInfo* self)
+    {
+        int i;
+        double value = GetPointArrayMinY((PointArray*)GetFaceSetAt((FaceSetVector*)self, 0UL));
+        i = 1;
+        while (i < FaceSetCount(self))
+        {
+            if (value > GetPointArrayMinY((PointArray*)GetFaceSetAt((FaceSetVector*)self, (ulong)i)))
+            {
+                value = GetPointArrayMinY((PointArray*)GetFaceSetAt((FaceSetVector*)self, (ulong)i));
             }
             i++;
         }
@@ -757,13 +757,13 @@ internal partial class Module1
     internal static unsafe double GetFaceSetMaxZ(PolygonInfo* self)
     {
         int i;
-        double value = GetPointArrayCenterY((PointArray*)buu((PaddedRecordD*)self, 0UL));
+        double value = GetPointArrayMaxZ((PointArray*)GetFaceSetAt((FaceSetVector*)self, 0UL));
         i = 1;
         while (i < FaceSetSize(self))
         {
-            if (value < GetPointArrayCenterY((PointArray*)buu((PaddedRecordD*)self, (ulong)i)))
+            if (value < GetPointArrayMaxZ((PointArray*)GetFaceSetAt((FaceSetVector*)self, (ulong)i)))
             {
-                value = GetPointArrayCenterY((PointArray*)buu((PaddedRecordD*)self, (ulong)i));
+                value = GetPointArrayMaxZ((PointArray*)GetFaceSetAt((FaceSetVector*)self, (ulong)i));
             }
             i++;
         }
@@ -772,13 +772,13 @@ internal partial class Module1
     internal static unsafe double GetFaceSetMinZ(PolygonInfo* self)
     {
         int i;
-        double value = GetPointArrayCenterZ((PointArray*)buu((PaddedRecordD*)self, 0UL));
+        double value = GetPointArrayMinZ((PointArray*)GetFaceSetAt((FaceSetVector*)self, 0UL));
         i = 1;
         while (i < FaceSetCount(self))
         {
-            if (value > GetPointArrayCenterZ((PointArray*)buu((PaddedRecordD*)self, (ulong)i)))
+            if (value > GetPointArrayMinZ((PointArray*)GetFaceSetAt((FaceSetVector*)self, (ulong)i)))
             {
-                value = GetPointArrayCenterZ((PointArray*)buu((PaddedRecordD*)self, (ulong)i));
+                value = GetPointArrayMinZ((PointArray*)GetFaceSetAt((FaceSetVector*)self, (ulong)i));
             }
             i++;
         }
@@ -788,31 +788,31 @@ internal partial class Module1
     /// Each Release method casts to its paired native type and hands the pointer to that type's
     /// cleanup routine. The pointer must not be used after the call.
     /// </summary>
-    internal static unsafe void ReleaseSegmentBuffer(gv* self)
+    internal static unsafe void ReleaseSegmentBuffer(SegmentBuffer* self)
     {
-        buc((gu*)self);
+        ReleaseSegmentBufferBase((SegmentBufferBase*)self);
     }
-    internal static unsafe void ReleaseIndexBuffer(gi* self)
+    internal static unsafe void ReleaseIndexBuffer(IndexBuffer* self)
     {
-        bul((gh*)self);
+        ReleaseIndexBufferBase((IndexBufferBase*)self);
     }
-    internal static unsafe void ReleaseVertexBuffer(il* self)
+    internal static unsafe void ReleaseVertexBuffer(VertexBuffer* self)
     {
-        bvv((jg*)self);
+        ReleaseVertexBufferBase((VertexBufferBase*)self);
     }
-    internal static unsafe void ReleaseNormalBuffer(iq* self)
+    internal static unsafe void ReleaseNormalBuffer(NormalBuffer* self)
     {
-        bwe((jh*)self);
+        ReleaseNormalBufferBase((NormalBufferBase*)self);
     }
-    internal static unsafe void ReleaseTextureBuffer(iv* self)
+    internal static unsafe void ReleaseTextureBuffer(TextureBuffer* self)
     {
-        bwo((ji*)self);
+        ReleaseTextureBufferBase((TextureBufferBase*)self);
     }
     /// <summary>
     /// Returns self and never reads other, so nothing is copied by this assignment.
     /// </summary>
     [SpecialName]
-    internal static unsafe NativeThunk1* AssignFvBuffer(NativeThunk1* self, NativeThunk1* other)
+    internal static unsafe VectorAllocator* AssignVectorAllocator(VectorAllocator* self, VectorAllocator* other)
     {
         return self;
     }
@@ -820,12 +820,12 @@ internal partial class Module1
     /// count is ignored, and the whole block is released with a single delete of _Ptr. The pointer
     /// must therefore come from the matching allocation and must not be used afterwards.
     /// </summary>
-    internal static unsafe void FreeVectorBuffer(NativeThunk1* self, Vector* _Ptr, ulong count)
+    internal static unsafe void FreeVectorBuffer(VectorAllocator* self, Vector* _Ptr, ulong count)
     {
         delete(_Ptr);
     }
     [SpecialName]
-    internal static unsafe NativeThunk2* AssignGjBuffer(NativeThunk2* self, NativeThunk2* other)
+    internal static unsafe TexMapAllocator* AssignTexMapAllocator(TexMapAllocator* self, TexMapAllocator* other)
     {
         return self;
     }
@@ -840,12 +840,12 @@ internal partial class Module1
         return self;
     }
     [SpecialName]
-    internal static unsafe NativeThunk3* AssignHbBuffer(NativeThunk3* self, NativeThunk3* other)
+    internal static unsafe TextureImageAllocator* AssignTextureImageAllocator(TextureImageAllocator* self, TextureImageAllocator* other)
     {
         return self;
     }
     [SpecialName]
-    internal static unsafe NativeThunk6* AssignImBuffer(NativeThunk6* self, NativeThunk6* other)
+    internal static unsafe SceneComponentAllocator* AssignSceneComponentAllocator(SceneComponentAllocator* self, SceneComponentAllocator* other)
     {
         return self;
     }
@@ -853,60 +853,60 @@ internal partial class Module1
     /// The count is unused here too. Only the pointer array itself is freed, not the SceneComponent
     /// objects it points to.
     /// </summary>
-    internal static unsafe void FreeSceneComponentBuffer(NativeThunk6* self, SceneComponent** _Ptr, ulong count)
+    internal static unsafe void FreeSceneComponentBuffer(SceneComponentAllocator* self, SceneComponent** _Ptr, ulong count)
     {
         delete(_Ptr);
     }
     [SpecialName]
-    internal static unsafe NativeThunk7* AssignIrBuffer(NativeThunk7* self, NativeThunk7* other)
+    internal static unsafe MaterialComponentAllocator* AssignMaterialComponentAllocator(MaterialComponentAllocator* self, MaterialComponentAllocator* other)
     {
         return self;
     }
     /// <summary>
     /// Frees the pointer array only, leaving the MaterialComponent objects it points to in place.
     /// </summary>
-    internal static unsafe void FreeMaterialComponentBuffer(NativeThunk7* self, MaterialComponent** _Ptr, ulong count)
+    internal static unsafe void FreeMaterialComponentBuffer(MaterialComponentAllocator* self, MaterialComponent** _Ptr, ulong count)
     {
         delete(_Ptr);
     }
     internal static unsafe void ReleaseJoBuffer(jo* self)
     {
-        bxr((jz*)self);
+        ReleaseJoBufferBase((jz*)self);
     }
     internal static unsafe void ReleaseJsBuffer(js* self)
     {
-        byf((ka*)self);
+        ReleaseJsBufferBase((ka*)self);
     }
     internal static unsafe void ReleaseJwBuffer(jw* self)
     {
-        byt((kb*)self);
+        ReleaseJwBufferBase((kb*)self);
     }
     /// <summary>
-    /// Passes the requested count straight to ccm with 0 as its second argument; the result should
-    /// be released through FreeVectorBuffer.
+    /// Passes the requested count straight to AllocateVectorArray with 0 as its second argument; the
+    /// result should be released through FreeVectorBuffer.
     /// </summary>
-    internal static unsafe Vector* AllocateVectors(NativeThunk1* self, ulong _Count)
+    internal static unsafe Vector* AllocateVectors(VectorAllocator* self, ulong _Count)
     {
-        Vector* result = ccm(_Count, 0L);
+        Vector* result = AllocateVectorArray(_Count, 0L);
         return result;
     }
-    internal static unsafe void FreeTexMapBuffer(NativeThunk2* self, TexMap* _Ptr, ulong count)
+    internal static unsafe void FreeTexMapBuffer(TexMapAllocator* self, TexMap* _Ptr, ulong count)
     {
         delete(_Ptr);
     }
     /// <summary>
     /// Pairs with FreeTexMapBuffer, which deletes the block with no regard to its count.
     /// </summary>
-    internal static unsafe TexMap* AllocateTexMaps(NativeThunk2* self, ulong _Count)
+    internal static unsafe TexMap* AllocateTexMaps(TexMapAllocator* self, ulong _Count)
     {
-        TexMap* result = ccp(_Count, 0L);
+        TexMap* result = AllocateTexMapArray(_Count, 0L);
         return result;
     }
     [return: MarshalAs(UnmanagedType.U1)]
-    internal static unsafe bool IsFaceSetEmpty(PaddedRecordD* self)
+    internal static unsafe bool IsFaceSetEmpty(FaceSetVector* self)
     {
         int num;
-        if (bus(self) == 0UL)
+        if (GetFaceSetListSize(self) == 0UL)
         {
             num = 1;
         }
@@ -927,10 +927,10 @@ internal partial class Module1
         return self;
     }
     [return: MarshalAs(UnmanagedType.U1)]
-    internal static unsafe bool IsPointBufferEmpty(PaddedRecordG* self)
+    internal static unsafe bool IsPointBufferEmpty(PolygonVector* self)
     {
         int num;
-        if (bvc(self) == 0UL)
+        if (GetPolygonListSize(self) == 0UL)
         {
             num = 1;
         }

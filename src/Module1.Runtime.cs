@@ -6,8 +6,8 @@ using std;
 using WaveFieldLib;
 
 /// <summary>
-/// The Module1 members that the other parts call and that were not written: the start-up state,
-/// the native heap, the vector and iterator glue, and the geometry of point arrays.
+/// Module1's start-up state, the native heap, the vector and iterator glue, and the geometry of
+/// point arrays.
 /// </summary>
 internal partial class Module1
 {
@@ -18,7 +18,7 @@ internal partial class Module1
     internal static bool perProcessInitialized, nativeInitialized, nativeInitializedFromConstructor;
     internal static bool moduleReady, hasPendingState;
     internal static int progressLimit, progressCount, domainCount, lockCount;
-    internal static b.Progress.State currentState, nextState, finalState, previousState;
+    internal static CrtImplementationDetails.Progress.State currentState, nextState, finalState, previousState;
     internal static unsafe delegate*<void>* exitListBegin, exitListEnd, __onexitbegin_app_domain, __onexitend_app_domain;
     internal static ulong exitListSize, __exit_list_size_app_domain;
     internal static long fiberPointer;
@@ -30,7 +30,7 @@ internal partial class Module1
     internal static bool HasPerProcessInit() { return false; }
     internal static bool HasNativeInit() { return false; }
 
-    internal static unsafe void InitializeCore(b.LanguageSupport* _this)
+    internal static unsafe void InitializeCore(CrtImplementationDetails.LanguageSupport* _this)
     {
         hasPendingState = AppDomain.CurrentDomain.IsDefaultAppDomain();
         moduleReady = hasPendingState;
@@ -57,7 +57,7 @@ internal partial class Module1
         AppDomain.CurrentDomain.ProcessExit += handler;
     }
 
-    internal static void LogError(string message, Exception inner)
+    internal static void ThrowLoadError(string message, Exception inner)
     {
         throw new TypeInitializationException(message, inner);
     }
@@ -158,8 +158,8 @@ internal partial class Module1
     }
 
     // Acquire and release STL lock number kind (0 is the locale lock).
-    internal static void SetDebugFlag(int kind) { System.Threading.Monitor.Enter(stlLocks[kind]); }
-    internal static void SetTrapFlag(int kind) { System.Threading.Monitor.Exit(stlLocks[kind]); }
+    internal static void EnterStlLock(int kind) { System.Threading.Monitor.Enter(stlLocks[kind]); }
+    internal static void ExitStlLock(int kind) { System.Threading.Monitor.Exit(stlLocks[kind]); }
 
     internal static unsafe void DisposeFacNode(std._Fac_node* node)
     {
@@ -188,15 +188,15 @@ internal partial class Module1
     internal static unsafe D3DModel** AllocateModelArray(ulong count, long hint) { return (D3DModel**)NewBlock(checked(count * 8)); }
     internal static unsafe TextureImage** AllocateTextureArray(ulong count, long hint) { return (TextureImage**)NewBlock(checked(count * 8)); }
     internal static unsafe _Aux_cont* AllocateAuxContArray(ulong count, long hint) { return (_Aux_cont*)NewBlock(checked(count * 8)); }
-    internal static unsafe Vector* ccm(ulong count, long hint) { return (Vector*)NewBlock(checked(count * (ulong)sizeof(Vector))); }
-    internal static unsafe TexMap* ccp(ulong count, long hint) { return (TexMap*)NewBlock(checked(count * (ulong)sizeof(TexMap))); }
+    internal static unsafe Vector* AllocateVectorArray(ulong count, long hint) { return (Vector*)NewBlock(checked(count * (ulong)sizeof(Vector))); }
+    internal static unsafe TexMap* AllocateTexMapArray(ulong count, long hint) { return (TexMap*)NewBlock(checked(count * (ulong)sizeof(TexMap))); }
 
     internal static unsafe void FillModelArray(D3DModel** first, ulong count, D3DModel** val)
     {
         for (ulong i = 0; i < count; i++) first[i] = *val;
     }
 
-    internal static unsafe D3DModel** MoveModelArray(D3DModel** first, D3DModel** last, D3DModel** dest, NativeBlock2* al)
+    internal static unsafe D3DModel** MoveModelArray(D3DModel** first, D3DModel** last, D3DModel** dest, ModelAllocator* al)
     {
         long count = last - first;
         Buffer.MemoryCopy(first, dest, count * 8, count * 8);
@@ -210,14 +210,14 @@ internal partial class Module1
         *(_Aux_cont**)self = null;
     }
     internal static unsafe void ResetEmptyListBase(EmptyListBase* self) { ReleaseAux(self); }
-    internal static unsafe void buc(gu* self) { ReleaseAux(self); }
-    internal static unsafe void bul(gh* self) { ReleaseAux(self); }
-    internal static unsafe void bvv(jg* self) { ReleaseAux(self); }
-    internal static unsafe void bwe(jh* self) { ReleaseAux(self); }
-    internal static unsafe void bwo(ji* self) { ReleaseAux(self); }
-    internal static unsafe void bxr(jz* self) { ReleaseAux(self); }
-    internal static unsafe void byf(ka* self) { ReleaseAux(self); }
-    internal static unsafe void byt(kb* self) { ReleaseAux(self); }
+    internal static unsafe void ReleaseSegmentBufferBase(SegmentBufferBase* self) { ReleaseAux(self); }
+    internal static unsafe void ReleaseIndexBufferBase(IndexBufferBase* self) { ReleaseAux(self); }
+    internal static unsafe void ReleaseVertexBufferBase(VertexBufferBase* self) { ReleaseAux(self); }
+    internal static unsafe void ReleaseNormalBufferBase(NormalBufferBase* self) { ReleaseAux(self); }
+    internal static unsafe void ReleaseTextureBufferBase(TextureBufferBase* self) { ReleaseAux(self); }
+    internal static unsafe void ReleaseJoBufferBase(jz* self) { ReleaseAux(self); }
+    internal static unsafe void ReleaseJsBufferBase(ka* self) { ReleaseAux(self); }
+    internal static unsafe void ReleaseJwBufferBase(kb* self) { ReleaseAux(self); }
 
     // Empty allocators: assignment copies nothing.
     internal static unsafe NativeThunk8* AssignJjBuffer(NativeThunk8* self, NativeThunk8* other) { return self; }
@@ -248,62 +248,62 @@ internal partial class Module1
     // takes the container's aux and the position; ++ advances one element.
     internal static unsafe ModelConstIterator* InitModelIterator(ModelConstIterator* it)
     {
-        ResetIteratorBase((ModelIteratorHolder*)it);
+        ResetModelIteratorHolder((ModelIteratorHolder*)it);
         it->ptr = null;
         return it;
     }
     internal static unsafe ModelConstIterator* InitModelIterator(ModelConstIterator* it, D3DModel** ptr, _Container_base_aux* vector)
     {
-        ResetIteratorBase((ModelIteratorHolder*)it);
+        ResetModelIteratorHolder((ModelIteratorHolder*)it);
         CopyIteratorBase((_Iterator_base_aux*)it, vector);
         it->ptr = ptr;
         return it;
     }
     internal static unsafe D3DModel** GetModelIteratorPointer(ModelConstIterator* it) { return it->ptr; }
     internal static unsafe bool ModelIteratorsEqual(ModelConstIterator* a, ModelConstIterator* b) { return a->ptr == b->ptr; }
-    internal static unsafe ModelConstIterator* ResetModelIterator(ModelConstIterator* it) { it->ptr++; return it; }
+    internal static unsafe ModelConstIterator* IncrementModelIterator(ModelConstIterator* it) { it->ptr++; return it; }
     internal static unsafe ModelConstIterator* OffsetModelIterator(ModelConstIterator* it, long off) { it->ptr += off; return it; }
 
     internal static unsafe SceneComponentIterator* InitSceneIterator(SceneComponentIterator* it)
     {
-        ResetIteratorEs((SceneIteratorHolder*)it);
+        ResetSceneIteratorHolder((SceneIteratorHolder*)it);
         it->ptr = null;
         return it;
     }
     internal static unsafe SceneComponentIterator* InitSceneIterator(SceneComponentIterator* it, SceneComponent** ptr, _Container_base_aux* vector)
     {
-        ResetIteratorEs((SceneIteratorHolder*)it);
+        ResetSceneIteratorHolder((SceneIteratorHolder*)it);
         CopyIteratorBase((_Iterator_base_aux*)it, vector);
         it->ptr = ptr;
         return it;
     }
     internal static unsafe SceneComponent** GetSceneIteratorPointer(SceneComponentIterator* it) { return it->ptr; }
     internal static unsafe bool SceneIteratorsEqual(SceneComponentIterator* a, SceneComponentIterator* b) { return a->ptr == b->ptr; }
-    internal static unsafe SceneComponentIterator* ResetSceneIterator(SceneComponentIterator* it) { it->ptr++; return it; }
+    internal static unsafe SceneComponentIterator* IncrementSceneIterator(SceneComponentIterator* it) { it->ptr++; return it; }
     internal static unsafe SceneComponentIterator* OffsetSceneIteratorCore(SceneComponentIterator* it, long off) { it->ptr += off; return it; }
     internal static unsafe long GetSceneIteratorDistance(SceneComponentIterator* a, SceneComponentIterator* b) { return a->ptr - b->ptr; }
 
     internal static unsafe MaterialComponentIterator* InitMaterialIterator(MaterialComponentIterator* it, MaterialComponent** ptr, _Container_base_aux* vector)
     {
-        ResetIteratorHh((MaterialIteratorHolder*)it);
+        ResetMaterialIteratorHolder((MaterialIteratorHolder*)it);
         CopyIteratorBase((_Iterator_base_aux*)it, vector);
         it->ptr = ptr;
         return it;
     }
     internal static unsafe MaterialComponent** GetMaterialIteratorPointer(MaterialComponentIterator* it) { return it->ptr; }
     internal static unsafe bool MaterialIteratorsEqual(MaterialComponentIterator* a, MaterialComponentIterator* b) { return a->ptr == b->ptr; }
-    internal static unsafe MaterialComponentIterator* ResetMaterialIterator(MaterialComponentIterator* it) { it->ptr++; return it; }
+    internal static unsafe MaterialComponentIterator* IncrementMaterialIterator(MaterialComponentIterator* it) { it->ptr++; return it; }
 
     internal static unsafe TextureImageIterator* InitTextureIterator(TextureImageIterator* it, TextureImage** ptr, _Container_base_aux* vector)
     {
-        ResetIteratorHj((TextureIteratorHolder*)it);
+        ResetTextureIteratorHolder((TextureIteratorHolder*)it);
         CopyIteratorBase((_Iterator_base_aux*)it, vector);
         it->ptr = ptr;
         return it;
     }
     internal static unsafe TextureImage** GetTextureIteratorPointer(TextureImageIterator* it) { return it->ptr; }
     internal static unsafe bool TextureIteratorsEqual(TextureImageIterator* a, TextureImageIterator* b) { return a->ptr == b->ptr; }
-    internal static unsafe TextureImageIterator* ResetTextureIterator(TextureImageIterator* it) { it->ptr++; return it; }
+    internal static unsafe TextureImageIterator* IncrementTextureIterator(TextureImageIterator* it) { it->ptr++; return it; }
 
     // ---------------------------------------------------------------- vectors
     // A vector is {first, last, end}. Point arrays hold Vectors; the polygon, polyline and face-set
@@ -342,7 +342,7 @@ internal partial class Module1
     internal static unsafe void CopyPoints(PointArray* dest, PointArray* source)
     {
         ulong count = VectorSize(source, sizeof(Vector));
-        Vector* storage = count == 0 ? null : ccm(count, 0L);
+        Vector* storage = count == 0 ? null : AllocateVectorArray(count, 0L);
         for (ulong i = 0; i < count; i++) storage[i] = source->first[i];
         dest->first = storage;
         dest->last = storage + count;
@@ -351,7 +351,7 @@ internal partial class Module1
 
     internal static unsafe void AddPoint(PointArray* points, double x, double y, double z)
     {
-        cjt((Vector*)VectorGrow(points, sizeof(Vector)), x, y, z);
+        InitVector((Vector*)VectorGrow(points, sizeof(Vector)), x, y, z);
     }
 
     internal static unsafe int PointCount(PointArray* points)
@@ -392,37 +392,29 @@ internal partial class Module1
         for (ulong i = 0; i < count; i++) PushElement(v, elementSize, (PointArray*)VectorAt(source, elementSize, i));
     }
 
-    internal static unsafe PaddedRecordG* InitPolygonList(PaddedRecordG* self, ulong count) { InitElements(self, sizeof(Polygon), count); return self; }
-    internal static unsafe PaddedRecordG* InitPolygonList(PaddedRecordG* self, PaddedRecordG* source) { AssignElements(self, source, sizeof(Polygon)); return self; }
-    internal static unsafe ulong GetPolygonListSize(PaddedRecordG* self) { return VectorSize(self, sizeof(Polygon)); }
-    internal static unsafe ulong bvc(PaddedRecordG* self) { return VectorSize(self, sizeof(Polygon)); }
-    internal static unsafe void PushPolygon(PaddedRecordG* self, Polygon* value) { PushElement(self, sizeof(Polygon), (PointArray*)value); }
-    internal static unsafe void ClearPolygonList(PaddedRecordG* self) { ClearElements(self, sizeof(Polygon)); }
-    internal static unsafe Polygon* GetPolygonAt(PaddedRecordG* self, ulong i) { return (Polygon*)VectorAt(self, sizeof(Polygon), i); }
-    internal static unsafe Polygon* dgs(PaddedRecordG* self, ulong i) { return (Polygon*)VectorAt(self, sizeof(Polygon), i); }
-    internal static unsafe Polygon* bvd(PaddedRecordG* self, ulong i) { return (Polygon*)VectorAt(self, sizeof(Polygon), i); }
-    internal static unsafe Polygon* bve(PaddedRecordG* self, ulong i) { return (Polygon*)VectorAt(self, sizeof(Polygon), i); }
+    internal static unsafe PolygonVector* InitPolygonList(PolygonVector* self, ulong count) { InitElements(self, sizeof(Polygon), count); return self; }
+    internal static unsafe PolygonVector* InitPolygonList(PolygonVector* self, PolygonVector* source) { AssignElements(self, source, sizeof(Polygon)); return self; }
+    internal static unsafe ulong GetPolygonListSize(PolygonVector* self) { return VectorSize(self, sizeof(Polygon)); }
+    internal static unsafe void PushPolygon(PolygonVector* self, Polygon* value) { PushElement(self, sizeof(Polygon), (PointArray*)value); }
+    internal static unsafe void ClearPolygonList(PolygonVector* self) { ClearElements(self, sizeof(Polygon)); }
+    internal static unsafe Polygon* GetPolygonAt(PolygonVector* self, ulong i) { return (Polygon*)VectorAt(self, sizeof(Polygon), i); }
 
-    internal static unsafe PaddedRecordJ* bvj(PaddedRecordJ* self, ulong count) { InitElements(self, sizeof(LineSegment), count); return self; }
-    internal static unsafe PaddedRecordJ* bvj(PaddedRecordJ* self, PaddedRecordJ* source) { AssignElements(self, source, sizeof(LineSegment)); return self; }
-    internal static unsafe ulong bvm(PaddedRecordJ* self) { return VectorSize(self, sizeof(LineSegment)); }
-    internal static unsafe void bvp(PaddedRecordJ* self, LineSegment* value) { PushElement(self, sizeof(LineSegment), (PointArray*)value); }
-    internal static unsafe void bvq(PaddedRecordJ* self) { ClearElements(self, sizeof(LineSegment)); }
-    internal static unsafe LineSegment* dgu(PaddedRecordJ* self, ulong i) { return (LineSegment*)VectorAt(self, sizeof(LineSegment), i); }
-    internal static unsafe LineSegment* bvn(PaddedRecordJ* self, ulong i) { return (LineSegment*)VectorAt(self, sizeof(LineSegment), i); }
-    internal static unsafe LineSegment* bvo(PaddedRecordJ* self, ulong i) { return (LineSegment*)VectorAt(self, sizeof(LineSegment), i); }
+    internal static unsafe LineSegmentVector* InitLineSegmentList(LineSegmentVector* self, ulong count) { InitElements(self, sizeof(LineSegment), count); return self; }
+    internal static unsafe LineSegmentVector* InitLineSegmentList(LineSegmentVector* self, LineSegmentVector* source) { AssignElements(self, source, sizeof(LineSegment)); return self; }
+    internal static unsafe ulong GetLineSegmentListSize(LineSegmentVector* self) { return VectorSize(self, sizeof(LineSegment)); }
+    internal static unsafe void PushLineSegment(LineSegmentVector* self, LineSegment* value) { PushElement(self, sizeof(LineSegment), (PointArray*)value); }
+    internal static unsafe void ClearLineSegmentList(LineSegmentVector* self) { ClearElements(self, sizeof(LineSegment)); }
+    internal static unsafe LineSegment* GetLineSegmentAt(LineSegmentVector* self, ulong i) { return (LineSegment*)VectorAt(self, sizeof(LineSegment), i); }
 
-    internal static unsafe PaddedRecordD* bup(PaddedRecordD* self, ulong count) { InitElements(self, sizeof(IndexedFaceSet), count); return self; }
-    internal static unsafe PaddedRecordD* bup(PaddedRecordD* self, PaddedRecordD* source) { AssignElements(self, source, sizeof(IndexedFaceSet)); return self; }
-    internal static unsafe ulong bus(PaddedRecordD* self) { return VectorSize(self, sizeof(IndexedFaceSet)); }
-    internal static unsafe void buv(PaddedRecordD* self, IndexedFaceSet* value) { PushElement(self, sizeof(IndexedFaceSet), (PointArray*)value); }
-    internal static unsafe void buw(PaddedRecordD* self) { ClearElements(self, sizeof(IndexedFaceSet)); }
-    internal static unsafe IndexedFaceSet* dgq(PaddedRecordD* self, ulong i) { return (IndexedFaceSet*)VectorAt(self, sizeof(IndexedFaceSet), i); }
-    internal static unsafe IndexedFaceSet* but(PaddedRecordD* self, ulong i) { return (IndexedFaceSet*)VectorAt(self, sizeof(IndexedFaceSet), i); }
-    internal static unsafe IndexedFaceSet* buu(PaddedRecordD* self, ulong i) { return (IndexedFaceSet*)VectorAt(self, sizeof(IndexedFaceSet), i); }
+    internal static unsafe FaceSetVector* InitFaceSetList(FaceSetVector* self, ulong count) { InitElements(self, sizeof(IndexedFaceSet), count); return self; }
+    internal static unsafe FaceSetVector* InitFaceSetList(FaceSetVector* self, FaceSetVector* source) { AssignElements(self, source, sizeof(IndexedFaceSet)); return self; }
+    internal static unsafe ulong GetFaceSetListSize(FaceSetVector* self) { return VectorSize(self, sizeof(IndexedFaceSet)); }
+    internal static unsafe void PushFaceSet(FaceSetVector* self, IndexedFaceSet* value) { PushElement(self, sizeof(IndexedFaceSet), (PointArray*)value); }
+    internal static unsafe void ClearFaceSetList(FaceSetVector* self) { ClearElements(self, sizeof(IndexedFaceSet)); }
+    internal static unsafe IndexedFaceSet* GetFaceSetAt(FaceSetVector* self, ulong i) { return (IndexedFaceSet*)VectorAt(self, sizeof(IndexedFaceSet), i); }
 
     // ---------------------------------------------------------------- geometry
-    internal static unsafe Vector* cjt(Vector* self, double x, double y, double z)
+    internal static unsafe Vector* InitVector(Vector* self, double x, double y, double z)
     {
         self->x = x;
         self->y = y;
@@ -443,27 +435,27 @@ internal partial class Module1
         return value;
     }
     internal static unsafe double GetPointArrayMaxX(PointArray* points) { return Extent(points, 0, true); }
-    internal static unsafe double GetPointArrayMaxY(PointArray* points) { return Extent(points, 0, false); }
-    internal static unsafe double GetPointArrayMaxZ(PointArray* points) { return Extent(points, 1, true); }
-    internal static unsafe double GetPointArrayCenterX(PointArray* points) { return Extent(points, 1, false); }
-    internal static unsafe double GetPointArrayCenterY(PointArray* points) { return Extent(points, 2, true); }
-    internal static unsafe double GetPointArrayCenterZ(PointArray* points) { return Extent(points, 2, false); }
+    internal static unsafe double GetPointArrayMinX(PointArray* points) { return Extent(points, 0, false); }
+    internal static unsafe double GetPointArrayMaxY(PointArray* points) { return Extent(points, 1, true); }
+    internal static unsafe double GetPointArrayMinY(PointArray* points) { return Extent(points, 1, false); }
+    internal static unsafe double GetPointArrayMaxZ(PointArray* points) { return Extent(points, 2, true); }
+    internal static unsafe double GetPointArrayMinZ(PointArray* points) { return Extent(points, 2, false); }
 
     /// <summary>
     /// Translates every point by +v.
     /// </summary>
-    internal static unsafe PointArray* AddPointToArray(PointArray* points, Vector* v)
+    internal static unsafe PointArray* TranslatePointArray(PointArray* points, Vector* v)
     {
-        for (Vector* p = points->first; p < points->last; p++) cjt(p, p->x + v->x, p->y + v->y, p->z + v->z);
+        for (Vector* p = points->first; p < points->last; p++) InitVector(p, p->x + v->x, p->y + v->y, p->z + v->z);
         return points;
     }
 
     /// <summary>
     /// Scales every point per axis by v.
     /// </summary>
-    internal static unsafe PointArray* AppendPoint(PointArray* points, Vector* v)
+    internal static unsafe PointArray* ScalePointArray(PointArray* points, Vector* v)
     {
-        for (Vector* p = points->first; p < points->last; p++) cjt(p, p->x * v->x, p->y * v->y, p->z * v->z);
+        for (Vector* p = points->first; p < points->last; p++) InitVector(p, p->x * v->x, p->y * v->y, p->z * v->z);
         return points;
     }
 
@@ -474,7 +466,7 @@ internal partial class Module1
     {
         for (Vector* p = points->first; p < points->last; p++)
         {
-            cjt(p, m->m0 * p->x + m->m1 * p->y + m->m2 * p->z, m->m3 * p->x + m->m4 * p->y + m->m5 * p->z, m->m6 * p->x + m->m7 * p->y + m->m8 * p->z);
+            InitVector(p, m->m0 * p->x + m->m1 * p->y + m->m2 * p->z, m->m3 * p->x + m->m4 * p->y + m->m5 * p->z, m->m6 * p->x + m->m7 * p->y + m->m8 * p->z);
         }
         return points;
     }
@@ -486,7 +478,7 @@ internal partial class Module1
     {
         for (Vector* p = points->first; p < points->last; p++)
         {
-            cjt(p, m->m0 * p->x + m->m3 * p->y + m->m6 * p->z, m->m1 * p->x + m->m4 * p->y + m->m7 * p->z, m->m2 * p->x + m->m5 * p->y + m->m8 * p->z);
+            InitVector(p, m->m0 * p->x + m->m3 * p->y + m->m6 * p->z, m->m1 * p->x + m->m4 * p->y + m->m7 * p->z, m->m2 * p->x + m->m5 * p->y + m->m8 * p->z);
         }
         return points;
     }
@@ -508,33 +500,33 @@ internal partial class Module1
 
     // Bring a group's bounding-box centre to the origin, the pose from which "Position of center"
     // is measured.
-    internal static unsafe void bqn(GroupEntry* self)
+    internal static unsafe void CenterPolygon(GroupEntry* self)
     {
         Vector max, min, shift;
         if (GetPolygonCountChecked(self) == 0) return;
         GetPolygonMaxCorner(self, &max);
         GetPolygonMinCorner(self, &min);
-        cjt(&shift, -(max.x + min.x) / 2, -(max.y + min.y) / 2, -(max.z + min.z) / 2);
-        SubtractVectorFromPoints(self, &shift);
+        InitVector(&shift, -(max.x + min.x) / 2, -(max.y + min.y) / 2, -(max.z + min.z) / 2);
+        TranslatePolygon(self, &shift);
     }
 
-    internal static unsafe void brr(GroupMeta* self)
+    internal static unsafe void CenterPolyline(GroupMeta* self)
     {
         Vector max, min, shift;
         if (PolylineCount(self) == 0) return;
         GetPolylineMaxCorner(self, &max);
         GetPolylineMinCorner(self, &min);
-        cjt(&shift, -(max.x + min.x) / 2, -(max.y + min.y) / 2, -(max.z + min.z) / 2);
+        InitVector(&shift, -(max.x + min.x) / 2, -(max.y + min.y) / 2, -(max.z + min.z) / 2);
         TranslatePolyline(self, &shift);
     }
 
-    internal static unsafe void bsv(PolygonInfo* self)
+    internal static unsafe void CenterFaceSet(PolygonInfo* self)
     {
         Vector max, min, shift;
         if (FaceSetCount(self) == 0) return;
         GetFaceSetMaxCorner(self, &max);
         GetFaceSetMinCorner(self, &min);
-        cjt(&shift, -(max.x + min.x) / 2, -(max.y + min.y) / 2, -(max.z + min.z) / 2);
+        InitVector(&shift, -(max.x + min.x) / 2, -(max.y + min.y) / 2, -(max.z + min.z) / 2);
         TranslateFaceSet(self, &shift);
     }
 
@@ -550,23 +542,23 @@ internal partial class Module1
     /// <summary>
     /// Rotation about z by a (right-handed), in a block freed with delete.
     /// </summary>
-    internal static unsafe RMatrix* CreateRotationMatrix(double a)
+    internal static unsafe RMatrix* CreateRotationAboutZ(double a)
     {
         return NewMatrix(Math.Cos(a), -Math.Sin(a), 0, Math.Sin(a), Math.Cos(a), 0, 0, 0, 1);
     }
 
     /// <summary>
-    /// Despite its name, called only by CreateRotationYMatrix: the rotation about y by a.
+    /// Rotation about y by a (right-handed), in a block freed with delete.
     /// </summary>
-    internal static unsafe RMatrix* CreateScaleMatrix(double a)
+    internal static unsafe RMatrix* CreateRotationAboutY(double a)
     {
         return NewMatrix(Math.Cos(a), 0, Math.Sin(a), 0, 1, 0, -Math.Sin(a), 0, Math.Cos(a));
     }
 
     /// <summary>
-    /// Despite its name, called only by CreateRotationXMatrix: the rotation about x by a.
+    /// Rotation about x by a (right-handed), in a block freed with delete.
     /// </summary>
-    internal static unsafe RMatrix* CreateTranslationMatrix(double a)
+    internal static unsafe RMatrix* CreateRotationAboutX(double a)
     {
         return NewMatrix(1, 0, 0, 0, Math.Cos(a), -Math.Sin(a), 0, Math.Sin(a), Math.Cos(a));
     }

@@ -131,39 +131,39 @@ internal partial class Module1
         progressCount = 0;
     }
 
-    internal static void ResetLsFlag()
+    internal static void ResetPendingStateFlag()
     {
         hasPendingState = false;
     }
 
-    internal static void ResetLqState()
+    internal static void ResetCurrentState()
     {
-        currentState = b.Progress.State.Uninitialized;
+        currentState = CrtImplementationDetails.Progress.State.Uninitialized;
     }
 
-    internal static void ResetLyState()
+    internal static void ResetNextState()
     {
-        nextState = b.Progress.State.Uninitialized;
+        nextState = CrtImplementationDetails.Progress.State.Uninitialized;
     }
 
-    internal static void ResetMgState()
+    internal static void ResetFinalState()
     {
-        finalState = b.Progress.State.Uninitialized;
+        finalState = CrtImplementationDetails.Progress.State.Uninitialized;
     }
 
-    internal static void ResetLvState()
+    internal static void ResetPreviousState()
     {
-        previousState = b.Progress.State.Uninitialized;
+        previousState = CrtImplementationDetails.Progress.State.Uninitialized;
     }
 
-    internal unsafe static void ReportAppDomainInitFailure(b.LanguageSupport* _this)
+    internal unsafe static void ReportAppDomainInitFailure(CrtImplementationDetails.LanguageSupport* _this)
     {
         SetGCHandleTarget((Slot*)_this, "The C++ module failed to load while attempting to initialize the default appdomain.\n");
         InitializeDefaultDomain();
     }
 
     [System.Diagnostics.DebuggerStepThrough]
-    internal unsafe static void RegisterUnloadEvents(b.LanguageSupport* _this)
+    internal unsafe static void RegisterUnloadEvents(CrtImplementationDetails.LanguageSupport* _this)
     {
         SetGCHandleTarget((Slot*)_this, "The C++ module failed to load during registration for the unload events.\n");
         AddUnloadHandler(new System.EventHandler(OnDomainUnload));
@@ -218,7 +218,7 @@ internal partial class Module1
 
     [System.Diagnostics.DebuggerStepThrough]
     [System.Runtime.ConstrainedExecution.ReliabilityContract(System.Runtime.ConstrainedExecution.Consistency.WillNotCorruptState, System.Runtime.ConstrainedExecution.Cer.Success)]
-    internal unsafe static void HandleInitException(b.LanguageSupport* _this, System.Exception innerException)
+    internal unsafe static void HandleInitException(CrtImplementationDetails.LanguageSupport* _this, System.Exception innerException)
     {
         try
         {
@@ -248,13 +248,13 @@ internal partial class Module1
 
     [System.Diagnostics.DebuggerStepThrough]
     [System.Runtime.ConstrainedExecution.ReliabilityContract(System.Runtime.ConstrainedExecution.Consistency.WillNotCorruptState, System.Runtime.ConstrainedExecution.Cer.Success)]
-    internal unsafe static void InitializeLanguageSupport(b.LanguageSupport* _this)
+    internal unsafe static void InitializeLanguageSupport(CrtImplementationDetails.LanguageSupport* _this)
     {
         bool countIncremented = false;
         System.Runtime.CompilerServices.RuntimeHelpers.PrepareConstrainedRegions();
         try
         {
-            // The handle text is set before each stage so that LogError in the catch blocks
+            // The handle text is set before each stage so that ThrowLoadError in the catch blocks
             // reports the stage that failed. Later stages overwrite it with their own message.
             SetGCHandleTarget((Slot*)_this, "The C++ module failed to load.\n");
             System.Runtime.CompilerServices.RuntimeHelpers.PrepareConstrainedRegions();
@@ -281,7 +281,7 @@ internal partial class Module1
             }
             // The message read here is whatever text the last SetGCHandleTarget stored before the
             // failure.
-            LogError(GetGCHandleTarget((Slot*)_this), ex);
+            ThrowLoadError(GetGCHandleTarget((Slot*)_this), ex);
         }
         catch
         {
@@ -289,17 +289,17 @@ internal partial class Module1
             {
                 HandleInitException(_this, null);
             }
-            LogError(GetGCHandleTarget((Slot*)_this), null);
+            ThrowLoadError(GetGCHandleTarget((Slot*)_this), null);
         }
     }
 
-    internal unsafe static b.LanguageSupport* CreateLanguageSupport(b.LanguageSupport* _this)
+    internal unsafe static CrtImplementationDetails.LanguageSupport* CreateLanguageSupport(CrtImplementationDetails.LanguageSupport* _this)
     {
         AllocGCHandle((Slot*)_this);
         return _this;
     }
 
-    internal unsafe static void FreeLanguageSupport(b.LanguageSupport* _this)
+    internal unsafe static void FreeLanguageSupport(CrtImplementationDetails.LanguageSupport* _this)
     {
         FreeGCHandle((Slot*)_this);
     }
@@ -373,7 +373,7 @@ internal partial class Module1
             }
             finally
             {
-                SetDebugFlag(flag);
+                EnterStlLock(flag);
                 flagSet = true;
             }
             while (facetListHead != null)
@@ -388,7 +388,7 @@ internal partial class Module1
         {
             if ((byte)((flagSet ? 1 : 0) != 0 ? 1 : 0) != 0)
             {
-                SetTrapFlag(flag);
+                ExitStlLock(flag);
             }
         }
     }
@@ -405,7 +405,7 @@ internal partial class Module1
     }
 
     [System.Runtime.CompilerServices.SpecialName]
-    internal unsafe static std.NativeBlock* AssignBb(std.NativeBlock* _this, std.NativeBlock* _Right)
+    internal unsafe static std.NativeBlock* AssignNativeBlock(std.NativeBlock* _this, std.NativeBlock* _Right)
     {
         return _this;
     }
@@ -569,7 +569,7 @@ internal partial class Module1
     [System.Diagnostics.DebuggerStepThrough]
     internal static System.ModuleHandle GetThisModuleHandle()
     {
-        return typeof(b.ThisModule).Module.ModuleHandle;
+        return typeof(CrtImplementationDetails.ThisModule).Module.ModuleHandle;
     }
 
     [System.Diagnostics.DebuggerStepThrough]
@@ -648,25 +648,25 @@ internal partial class Module1
         ResetEmptyListBase((std.EmptyListBase*)_this);
     }
 
-    internal unsafe static std.SceneComponentMutableIterator* ResetContainer(std.SceneComponentMutableIterator* _this)
+    internal unsafe static std.SceneComponentMutableIterator* AdvanceSceneComponentIterator(std.SceneComponentMutableIterator* _this)
     {
-        ResetSceneIterator((std.SceneComponentIterator*)_this);
+        IncrementSceneIterator((std.SceneComponentIterator*)_this);
         std.SceneComponentMutableIterator* result = _this;
         return result;
     }
 
-    internal unsafe static std.NativeBlock2* GetAllocator(std.NativeBlock2* _this)
+    internal unsafe static std.ModelAllocator* GetAllocator(std.ModelAllocator* _this)
     {
         return _this;
     }
 
     [System.Runtime.CompilerServices.SpecialName]
-    internal unsafe static std.NativeBlock2* GetAllocator(std.NativeBlock2* _this, std.NativeBlock2* _Other)
+    internal unsafe static std.ModelAllocator* GetAllocator(std.ModelAllocator* _this, std.ModelAllocator* _Other)
     {
         return _this;
     }
 
-    internal unsafe static void DeallocateModels(std.NativeBlock2* _this, D3DModel** _Ptr, ulong _Count)
+    internal unsafe static void DeallocateModels(std.ModelAllocator* _this, D3DModel** _Ptr, ulong _Count)
     {
         delete((void*)_Ptr);
     }
@@ -677,26 +677,26 @@ internal partial class Module1
         return _this;
     }
 
-    internal unsafe static std.ModelIterator* ClearVectorBase(std.ModelIterator* _this)
+    internal unsafe static std.ModelIterator* AdvanceModelIterator(std.ModelIterator* _this)
     {
-        ResetModelIterator((std.ModelConstIterator*)_this);
+        IncrementModelIterator((std.ModelConstIterator*)_this);
         std.ModelIterator* result = _this;
         return result;
     }
 
-    internal unsafe static std.ModelIteratorHolder* ResetIteratorBase(std.ModelIteratorHolder* _this)
+    internal unsafe static std.ModelIteratorHolder* ResetModelIteratorHolder(std.ModelIteratorHolder* _this)
     {
-        ResetIteratorEo((std.ModelIteratorHolderBase*)_this);
+        ResetModelIteratorBase((std.ModelIteratorHolderBase*)_this);
         return _this;
     }
 
-    internal unsafe static std.ModelIteratorHolderBase* ResetIteratorEo(std.ModelIteratorHolderBase* _this)
+    internal unsafe static std.ModelIteratorHolderBase* ResetModelIteratorBase(std.ModelIteratorHolderBase* _this)
     {
         ResetIteratorBaseAux((std._Iterator_base_aux*)_this);
         return _this;
     }
 
-    internal unsafe static D3DModel** AllocateModels(std.NativeBlock2* _this, ulong _Count)
+    internal unsafe static D3DModel** AllocateModels(std.ModelAllocator* _this, ulong _Count)
     {
         D3DModel** result = AllocateModelArray(_Count, 0L);
         return result;
@@ -709,7 +709,7 @@ internal partial class Module1
         return result;
     }
 
-    internal unsafe static ulong GetMaxSize(std.NativeBlock2* _this)
+    internal unsafe static ulong GetMaxSize(std.ModelAllocator* _this)
     {
         // This value is 2^61 − 1, the largest element count whose byte size, at eight bytes per
         // pointer, still fits in 64 bits. The branch to 1 can never be taken.
@@ -726,7 +726,7 @@ internal partial class Module1
         return result;
     }
 
-    internal unsafe static std.ContainerBase* AssignIteratorTag(std.ContainerBase* _this, std.NativeBlock2* _Al)
+    internal unsafe static std.ContainerBase* AssignIteratorTag(std.ContainerBase* _this, std.ModelAllocator* _Al)
     {
         return _this;
     }
@@ -750,11 +750,11 @@ internal partial class Module1
         return result;
     }
 
-    internal unsafe static void FinalizeModelRange(D3DModel** _First, D3DModel** _Last, std.NativeBlock2* _Al, std._Scalar_ptr_iterator_tag _Tag)
+    internal unsafe static void FinalizeModelRange(D3DModel** _First, D3DModel** _Last, std.ModelAllocator* _Al, std._Scalar_ptr_iterator_tag _Tag)
     {
     }
 
-    internal unsafe static void FillModels(D3DModel** _First, ulong _Count, D3DModel** _Val, std.NativeBlock2* _Al, std._Scalar_ptr_iterator_tag _Tag, std._Range_checked_iterator_tag _RangeTag)
+    internal unsafe static void FillModels(D3DModel** _First, ulong _Count, D3DModel** _Val, std.ModelAllocator* _Al, std._Scalar_ptr_iterator_tag _Tag, std._Range_checked_iterator_tag _RangeTag)
     {
         FillModelArray(_First, _Count, _Val);
     }
@@ -772,7 +772,7 @@ internal partial class Module1
         return result;
     }
 
-    internal unsafe static D3DModel** MoveModels(D3DModel** _First, D3DModel** _Last, D3DModel** _Dest, std.NativeBlock2* _Al, std._Undefined_move_tag _MoveTag, std._Range_checked_iterator_tag _RangeTag)
+    internal unsafe static D3DModel** MoveModels(D3DModel** _First, D3DModel** _Last, D3DModel** _Dest, std.ModelAllocator* _Al, std._Undefined_move_tag _MoveTag, std._Range_checked_iterator_tag _RangeTag)
     {
         D3DModel** result = MoveModelArray(_First, _Last, _Dest, _Al);
         return result;
@@ -862,7 +862,7 @@ internal partial class Module1
     }
 
     [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
-    internal unsafe static bool IsDifferentCx(std.SceneComponentIterator* _this, std.SceneComponentIterator* _Right)
+    internal unsafe static bool IsDifferentSceneComponent(std.SceneComponentIterator* _this, std.SceneComponentIterator* _Right)
     {
         int different;
         if (!SceneIteratorsEqual(_this, _Right))
@@ -883,15 +883,15 @@ internal partial class Module1
         return _this;
     }
 
-    internal unsafe static std.SceneIteratorHolderBase* ResetIteratorEr(std.SceneIteratorHolderBase* _this)
+    internal unsafe static std.SceneIteratorHolderBase* ResetSceneIteratorBase(std.SceneIteratorHolderBase* _this)
     {
         ResetIteratorBaseAux((std._Iterator_base_aux*)_this);
         return _this;
     }
 
-    internal unsafe static std.SceneIteratorHolder* ResetIteratorEs(std.SceneIteratorHolder* _this)
+    internal unsafe static std.SceneIteratorHolder* ResetSceneIteratorHolder(std.SceneIteratorHolder* _this)
     {
-        ResetIteratorEr((std.SceneIteratorHolderBase*)_this);
+        ResetSceneIteratorBase((std.SceneIteratorHolderBase*)_this);
         return _this;
     }
 
@@ -985,9 +985,9 @@ internal partial class Module1
         return result;
     }
 
-    internal unsafe static std.TextureImageMutableIterator* ResetTextureImageVector(std.TextureImageMutableIterator* _this)
+    internal unsafe static std.TextureImageMutableIterator* AdvanceTextureImageIterator(std.TextureImageMutableIterator* _this)
     {
-        ResetTextureIterator((std.TextureImageIterator*)_this);
+        IncrementTextureIterator((std.TextureImageIterator*)_this);
         std.TextureImageMutableIterator* result = _this;
         return result;
     }
@@ -999,9 +999,9 @@ internal partial class Module1
         return result;
     }
 
-    internal unsafe static std.MaterialComponentMutableIterator* ResetMaterialVector(std.MaterialComponentMutableIterator* _this)
+    internal unsafe static std.MaterialComponentMutableIterator* AdvanceMaterialComponentIterator(std.MaterialComponentMutableIterator* _this)
     {
-        ResetMaterialIterator((std.MaterialComponentIterator*)_this);
+        IncrementMaterialIterator((std.MaterialComponentIterator*)_this);
         std.MaterialComponentMutableIterator* result = _this;
         return result;
     }
@@ -1060,21 +1060,21 @@ internal partial class Module1
     {
         // The Z rotation uses the negated angle. A call with 0.5 builds the matrix for −0.5, so
         // the turn runs opposite to the sign given.
-        WaveFieldLib.RMatrix* result = CreateRotationMatrix(-tz);
+        WaveFieldLib.RMatrix* result = CreateRotationAboutZ(-tz);
         return result;
     }
 
     internal unsafe static WaveFieldLib.RMatrix* CreateRotationYMatrix(double ty)
     {
         // The Y angle is negated before it is passed on, as for Z.
-        WaveFieldLib.RMatrix* result = CreateScaleMatrix(-ty);
+        WaveFieldLib.RMatrix* result = CreateRotationAboutY(-ty);
         return result;
     }
 
     internal unsafe static WaveFieldLib.RMatrix* CreateRotationXMatrix(double tx)
     {
         // The X angle is negated before it is passed on, as for Z.
-        WaveFieldLib.RMatrix* result = CreateTranslationMatrix(-tx);
+        WaveFieldLib.RMatrix* result = CreateRotationAboutX(-tx);
         return result;
     }
 
@@ -1090,16 +1090,16 @@ internal partial class Module1
         return result;
     }
 
-    internal unsafe static void FinalizeTextureRange(HologramFieldLib.TextureImage** _First, HologramFieldLib.TextureImage** _Last, NativeThunk3* _Al, std._Scalar_ptr_iterator_tag _Tag)
+    internal unsafe static void FinalizeTextureRange(HologramFieldLib.TextureImage** _First, HologramFieldLib.TextureImage** _Last, TextureImageAllocator* _Al, std._Scalar_ptr_iterator_tag _Tag)
     {
     }
 
-    internal unsafe static void DeallocateTextureImages(NativeThunk3* _this, HologramFieldLib.TextureImage** _Ptr, ulong _Count)
+    internal unsafe static void DeallocateTextureImages(TextureImageAllocator* _this, HologramFieldLib.TextureImage** _Ptr, ulong _Count)
     {
         delete((void*)_Ptr);
     }
 
-    internal unsafe static ulong GetTextureMaxSize(NativeThunk3* _this)
+    internal unsafe static ulong GetTextureMaxSize(TextureImageAllocator* _this)
     {
         // This is the same limit as GetMaxSize: 2^61 − 1 pointer-sized entries, so count × 8 does
         // not overflow.
@@ -1116,7 +1116,7 @@ internal partial class Module1
         return result;
     }
 
-    internal unsafe static HologramFieldLib.TextureImage** AllocateTextureImages(NativeThunk3* _this, ulong _Count)
+    internal unsafe static HologramFieldLib.TextureImage** AllocateTextureImages(TextureImageAllocator* _this, ulong _Count)
     {
         HologramFieldLib.TextureImage** result = AllocateTextureArray(_Count, 0L);
         return result;
@@ -1157,15 +1157,15 @@ internal partial class Module1
         return result;
     }
 
-    internal unsafe static std.MaterialIteratorHolderBase* ResetIteratorHg(std.MaterialIteratorHolderBase* _this)
+    internal unsafe static std.MaterialIteratorHolderBase* ResetMaterialIteratorBase(std.MaterialIteratorHolderBase* _this)
     {
         ResetIteratorBaseAux((std._Iterator_base_aux*)_this);
         return _this;
     }
 
-    internal unsafe static std.MaterialIteratorHolder* ResetIteratorHh(std.MaterialIteratorHolder* _this)
+    internal unsafe static std.MaterialIteratorHolder* ResetMaterialIteratorHolder(std.MaterialIteratorHolder* _this)
     {
-        ResetIteratorHg((std.MaterialIteratorHolderBase*)_this);
+        ResetMaterialIteratorBase((std.MaterialIteratorHolderBase*)_this);
         return _this;
     }
 
@@ -1191,15 +1191,15 @@ internal partial class Module1
         return result;
     }
 
-    internal unsafe static std.TextureIteratorHolderBase* ResetIteratorHi(std.TextureIteratorHolderBase* _this)
+    internal unsafe static std.TextureIteratorHolderBase* ResetTextureIteratorBase(std.TextureIteratorHolderBase* _this)
     {
         ResetIteratorBaseAux((std._Iterator_base_aux*)_this);
         return _this;
     }
 
-    internal unsafe static std.TextureIteratorHolder* ResetIteratorHj(std.TextureIteratorHolder* _this)
+    internal unsafe static std.TextureIteratorHolder* ResetTextureIteratorHolder(std.TextureIteratorHolder* _this)
     {
-        ResetIteratorHi((std.TextureIteratorHolderBase*)_this);
+        ResetTextureIteratorBase((std.TextureIteratorHolderBase*)_this);
         return _this;
     }
 
@@ -1249,14 +1249,14 @@ internal partial class Module1
     internal unsafe static PolygonSourceLib.GroupEntry* InitPolygonSource(PolygonSourceLib.GroupEntry* _this)
     {
         // The list starts with zero polygons.
-        InitPolygonList((std.PaddedRecordG*)_this, 0uL);
+        InitPolygonList((std.PolygonVector*)_this, 0uL);
         return _this;
     }
 
     [System.Runtime.CompilerServices.SpecialName]
     internal unsafe static PolygonSourceLib.GroupEntry* AssignPolygonSource(PolygonSourceLib.GroupEntry* _this, PolygonSourceLib.GroupEntry* _Right)
     {
-        InitPolygonList((std.PaddedRecordG*)_this, (std.PaddedRecordG*)_Right);
+        InitPolygonList((std.PolygonVector*)_this, (std.PolygonVector*)_Right);
         return _this;
     }
 
@@ -1264,27 +1264,27 @@ internal partial class Module1
     {
         // The size is narrowed to int, so a list holding more than int.MaxValue polygons would
         // give a wrong count.
-        int result = (int)GetPolygonListSize((std.PaddedRecordG*)_this);
+        int result = (int)GetPolygonListSize((std.PolygonVector*)_this);
         return result;
     }
 
     internal unsafe static int GetPolygonCountChecked(PolygonSourceLib.GroupEntry* _this)
     {
-        int result = (int)GetPolygonListSize((std.PaddedRecordG*)_this);
+        int result = (int)GetPolygonListSize((std.PolygonVector*)_this);
         return result;
     }
 
     internal unsafe static void AddPolygon(PolygonSourceLib.GroupEntry* _this, PolygonSourceLib.Polygon* _Val)
     {
-        PushPolygon((std.PaddedRecordG*)_this, _Val);
+        PushPolygon((std.PolygonVector*)_this, _Val);
     }
 
     internal unsafe static void ClearPolygons(PolygonSourceLib.GroupEntry* _this)
     {
-        ClearPolygonList((std.PaddedRecordG*)_this);
+        ClearPolygonList((std.PolygonVector*)_this);
     }
 
-    internal unsafe static PolygonSourceLib.GroupEntry* AddVectorToPoints(PolygonSourceLib.GroupEntry* _this, WaveFieldLib.Vector* rhs)
+    internal unsafe static PolygonSourceLib.GroupEntry* ScalePolygon(PolygonSourceLib.GroupEntry* _this, WaveFieldLib.Vector* rhs)
     {
         // The count is read again on every pass, so the bound follows the list if its size
         // changes. An empty source leaves the loop at once. The same holds for the two loops
@@ -1293,19 +1293,19 @@ internal partial class Module1
         {
             // Each polygon's points are scaled per axis by rhs in place, and the source itself is
             // returned so calls can be chained.
-            AppendPoint((WaveFieldLib.PointArray*)GetPolygonAt((std.PaddedRecordG*)_this, (ulong)index), rhs);
+            ScalePointArray((WaveFieldLib.PointArray*)GetPolygonAt((std.PolygonVector*)_this, (ulong)index), rhs);
         }
         PolygonSourceLib.GroupEntry* result = _this;
         return result;
     }
 
-    internal unsafe static PolygonSourceLib.GroupEntry* SubtractVectorFromPoints(PolygonSourceLib.GroupEntry* _this, WaveFieldLib.Vector* rhs)
+    internal unsafe static PolygonSourceLib.GroupEntry* TranslatePolygon(PolygonSourceLib.GroupEntry* _this, WaveFieldLib.Vector* rhs)
     {
         for (int index = 0; index < GetPolygonCountChecked(_this); index++)
         {
-            // Each polygon's points are moved by rhs in place through AddPointToArray. The
+            // Each polygon's points are moved by rhs in place through TranslatePointArray. The
             // source is returned for chaining.
-            AddPointToArray((WaveFieldLib.PointArray*)GetPolygonAt((std.PaddedRecordG*)_this, (ulong)index), rhs);
+            TranslatePointArray((WaveFieldLib.PointArray*)GetPolygonAt((std.PolygonVector*)_this, (ulong)index), rhs);
         }
         PolygonSourceLib.GroupEntry* result = _this;
         return result;
@@ -1317,7 +1317,7 @@ internal partial class Module1
         {
             // Each polygon's points are multiplied by mat in place. The order of polygons does not
             // matter because each one is handled on its own.
-            MultiplyPointArray((WaveFieldLib.PointArray*)GetPolygonAt((std.PaddedRecordG*)_this, (ulong)index), mat);
+            MultiplyPointArray((WaveFieldLib.PointArray*)GetPolygonAt((std.PolygonVector*)_this, (ulong)index), mat);
         }
         PolygonSourceLib.GroupEntry* result = _this;
         return result;

@@ -38,8 +38,8 @@ namespace HologramFieldLib
             int index = 0;
             Module1.InitSceneComponents(&last, scene->last, &scene->aux);
             for (Module1.InitSceneComponents(&it, scene->first, &scene->aux);
-                 Module1.IsDifferentCx((std.SceneComponentIterator*)&it, (std.SceneComponentIterator*)&last);
-                 Module1.ResetContainer(&it), index++)
+                 Module1.IsDifferentSceneComponent((std.SceneComponentIterator*)&it, (std.SceneComponentIterator*)&last);
+                 Module1.AdvanceSceneComponentIterator(&it), index++)
             {
                 if (GetString((*Module1.GetSceneComponents(&it))->name) == name) return index;
             }

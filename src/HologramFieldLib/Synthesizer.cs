@@ -130,7 +130,7 @@ namespace HologramFieldLib
             Vector scale, position;
             Module1.InitPolygonSource(&group);
             Module1.AssignPolygonSource(&group, &mesh->polygons);
-            Module1.bqn(&group);
+            Module1.CenterPolygon(&group);
             RMatrix* x = Module1.CreateRotationXMatrix(mesh->rotX * Math.PI / 180);
             RMatrix* y = Module1.CreateRotationYMatrix(mesh->rotY * Math.PI / 180);
             RMatrix* z = Module1.CreateRotationZMatrix(mesh->rotZ * Math.PI / 180);
@@ -140,9 +140,9 @@ namespace HologramFieldLib
             Module1.delete(x);
             Module1.delete(y);
             Module1.delete(z);
-            Module1.cjt(&scale, mesh->component.rateX * 1e-3, mesh->component.rateY * 1e-3, mesh->component.rateZ * 1e-3);
-            Module1.AddVectorToPoints(&group, &scale);
-            Module1.cjt(&position, mesh->component.posX, mesh->component.posY, mesh->component.posZ);
+            Module1.InitVector(&scale, mesh->component.rateX * 1e-3, mesh->component.rateY * 1e-3, mesh->component.rateZ * 1e-3);
+            Module1.ScalePolygon(&group, &scale);
+            Module1.InitVector(&position, mesh->component.posX, mesh->component.posY, mesh->component.posZ);
             Module1.ResetAndTranslate(&group, &position);
             return group;
         }
@@ -153,7 +153,7 @@ namespace HologramFieldLib
             double ax = v[1].x - v[0].x, ay = v[1].y - v[0].y, az = v[1].z - v[0].z;
             double bx = v[2].x - v[0].x, by = v[2].y - v[0].y, bz = v[2].z - v[0].z;
             Vector n;
-            Module1.cjt(&n, ay * bz - az * by, az * bx - ax * bz, ax * by - ay * bx);
+            Module1.InitVector(&n, ay * bz - az * by, az * bx - ax * bz, ax * by - ay * bx);
             return Unit(n);
         }
 
@@ -186,7 +186,7 @@ namespace HologramFieldLib
             {
                 int count = Module1.GetPolygonCount(&group);
                 Vector light = default(Vector);
-                Module1.cjt(&light, -shading.lightX, -shading.lightY, -shading.lightZ);
+                Module1.InitVector(&light, -shading.lightX, -shading.lightY, -shading.lightZ);
                 light = Unit(light);
                 Vector[] normals = new Vector[count];
                 Dictionary<Vector, Vector> vertexNormals = new Dictionary<Vector, Vector>();
@@ -209,7 +209,7 @@ namespace HologramFieldLib
                     Polygon* p = Module1.GetPolygonAt(&group.polygons, (ulong)k);
                     Vector centre = Centroid(p);
                     Vector s = default(Vector);
-                    Module1.cjt(&s, -centre.x, -centre.y, -centre.z);
+                    Module1.InitVector(&s, -centre.x, -centre.y, -centre.z);
                     s = Unit(s);
                     if (Math.Abs(normals[k].x * s.x + normals[k].y * s.y + normals[k].z * s.z) < cullingRate) continue;
                     if (shading.type == (int)SHADING_TYPE.GOURAUD)

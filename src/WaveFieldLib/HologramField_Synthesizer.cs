@@ -4,29 +4,29 @@ using System.Runtime.InteropServices;
 using Microsoft.VisualC;
 
 /// <summary>
-/// Each NativeThunk struct is a layout placeholder for a native C++ class, as the NativeCppClass
-/// attribute marks. Its only managed member is a static Transfer that hands both pointers to a
-/// Module1 routine.
+/// Each allocator and NativeThunk struct is a layout placeholder for a native C++ class, as the
+/// NativeCppClass attribute marks. Its only managed member is a static Transfer that hands both
+/// pointers to a Module1 routine.
 /// </summary>
 [DebugInfoInPDB, MiscellaneousBits(64), NativeCppClass]
-internal struct NativeThunk1
+internal struct VectorAllocator
 {
     /// <summary>
     /// The destination is passed first and the source second. Keep this order in every Transfer,
     /// since swapping them would overwrite the source instead.
     /// </summary>
-    public static unsafe void Transfer(NativeThunk1* destination, NativeThunk1* source)
+    public static unsafe void Transfer(VectorAllocator* destination, VectorAllocator* source)
     {
-        Module1.AssignFvBuffer(destination, source);
+        Module1.AssignVectorAllocator(destination, source);
     }
 }
 
 [MiscellaneousBits(64), NativeCppClass, DebugInfoInPDB]
-internal struct NativeThunk2
+internal struct TexMapAllocator
 {
-    public static unsafe void Transfer(NativeThunk2* destination, NativeThunk2* source)
+    public static unsafe void Transfer(TexMapAllocator* destination, TexMapAllocator* source)
     {
-        Module1.AssignGjBuffer(destination, source);
+        Module1.AssignTexMapAllocator(destination, source);
     }
 }
 
@@ -53,11 +53,11 @@ namespace WaveFieldLib
 }
 
 [DebugInfoInPDB, NativeCppClass, MiscellaneousBits(64)]
-internal struct NativeThunk3
+internal struct TextureImageAllocator
 {
-    public static unsafe void Transfer(NativeThunk3* destination, NativeThunk3* source)
+    public static unsafe void Transfer(TextureImageAllocator* destination, TextureImageAllocator* source)
     {
-        Module1.AssignHbBuffer(destination, source);
+        Module1.AssignTextureImageAllocator(destination, source);
     }
 }
 
@@ -102,20 +102,20 @@ internal struct NativeThunk5
 }
 
 [MiscellaneousBits(64), NativeCppClass, DebugInfoInPDB]
-internal struct NativeThunk6
+internal struct SceneComponentAllocator
 {
-    public static unsafe void Transfer(NativeThunk6* destination, NativeThunk6* source)
+    public static unsafe void Transfer(SceneComponentAllocator* destination, SceneComponentAllocator* source)
     {
-        Module1.AssignImBuffer(destination, source);
+        Module1.AssignSceneComponentAllocator(destination, source);
     }
 }
 
 [NativeCppClass, DebugInfoInPDB, MiscellaneousBits(64)]
-internal struct NativeThunk7
+internal struct MaterialComponentAllocator
 {
-    public static unsafe void Transfer(NativeThunk7* destination, NativeThunk7* source)
+    public static unsafe void Transfer(MaterialComponentAllocator* destination, MaterialComponentAllocator* source)
     {
-        Module1.AssignIrBuffer(destination, source);
+        Module1.AssignMaterialComponentAllocator(destination, source);
     }
 }
 

@@ -35,12 +35,12 @@ namespace std
     internal struct TextureImageMutableIterator { public TextureImageIterator it; }
 
     // vector<Polygon>, vector<LineSegment>, vector<IndexedFaceSet>: first, last, end of storage.
-    internal unsafe struct PaddedRecordG { public PolygonSourceLib.Polygon* first, last, end; }
-    internal unsafe struct PaddedRecordJ { public PolygonSourceLib.LineSegment* first, last, end; }
-    internal unsafe struct PaddedRecordD { public PolygonSourceLib.IndexedFaceSet* first, last, end; }
+    internal unsafe struct PolygonVector { public PolygonSourceLib.Polygon* first, last, end; }
+    internal unsafe struct LineSegmentVector { public PolygonSourceLib.LineSegment* first, last, end; }
+    internal unsafe struct FaceSetVector { public PolygonSourceLib.IndexedFaceSet* first, last, end; }
 }
 
-namespace b
+namespace CrtImplementationDetails
 {
     internal struct LanguageSupport { public Slot errorMessage; }
     internal class ThisModule { }
@@ -61,16 +61,16 @@ internal struct _D3DXMATRIXA16 { public D3DXMATRIX matrix; }
 
 // Container bases of buffers whose element types the module does not show: each holds its
 // auxiliary container in its first eight bytes.
-internal unsafe struct gu { public std._Aux_cont* aux; }
-internal struct gv { public gu baseBuffer; }
-internal unsafe struct gh { public std._Aux_cont* aux; }
-internal struct gi { public gh baseBuffer; }
-internal unsafe struct jg { public std._Aux_cont* aux; }
-internal struct il { public jg baseBuffer; }
-internal unsafe struct jh { public std._Aux_cont* aux; }
-internal struct iq { public jh baseBuffer; }
-internal unsafe struct ji { public std._Aux_cont* aux; }
-internal struct iv { public ji baseBuffer; }
+internal unsafe struct SegmentBufferBase { public std._Aux_cont* aux; }
+internal struct SegmentBuffer { public SegmentBufferBase baseBuffer; }
+internal unsafe struct IndexBufferBase { public std._Aux_cont* aux; }
+internal struct IndexBuffer { public IndexBufferBase baseBuffer; }
+internal unsafe struct VertexBufferBase { public std._Aux_cont* aux; }
+internal struct VertexBuffer { public VertexBufferBase baseBuffer; }
+internal unsafe struct NormalBufferBase { public std._Aux_cont* aux; }
+internal struct NormalBuffer { public NormalBufferBase baseBuffer; }
+internal unsafe struct TextureBufferBase { public std._Aux_cont* aux; }
+internal struct TextureBuffer { public TextureBufferBase baseBuffer; }
 internal unsafe struct jz { public std._Aux_cont* aux; }
 internal struct jo { public jz baseBuffer; }
 internal unsafe struct ka { public std._Aux_cont* aux; }

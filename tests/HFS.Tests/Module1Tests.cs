@@ -35,7 +35,7 @@ namespace HFS.Tests
             Module1.GetPolygonMinCorner(&g, &min);
             Assert.Equal(new[] { 3.0, 5, 2 }, new[] { max.x, max.y, max.z });
             Assert.Equal(new[] { -1.0, 0, -3 }, new[] { min.x, min.y, min.z });
-            Module1.cjt(&at, 10, 20, 30);
+            Module1.InitVector(&at, 10, 20, 30);
             Module1.ResetAndTranslate(&g, &at);
             Module1.GetPolygonMaxCorner(&g, &max);
             Module1.GetPolygonMinCorner(&g, &min);
@@ -72,8 +72,8 @@ namespace HFS.Tests
         {
             GroupEntry g = Group(new double[] { 1, 2, 3, 4, 5, 6, 0, 0, 0 });
             Vector s;
-            Module1.cjt(&s, 2, 3, -1);
-            Module1.AddVectorToPoints(&g, &s);
+            Module1.InitVector(&s, 2, 3, -1);
+            Module1.ScalePolygon(&g, &s);
             Vector p = Point(&g, 0, 1);
             Assert.Equal(new[] { 8.0, 15, -6 }, new[] { p.x, p.y, p.z });
             Module1.ClearPolygons(&g);

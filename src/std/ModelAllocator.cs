@@ -8,10 +8,10 @@ namespace std {
 	[DebugInfoInPDB]
 	[MiscellaneousBits(64)]
 	[NativeCppClass]
-	internal struct NativeBlock2
+	internal struct ModelAllocator
 	{
 		[SpecialName]
-		public unsafe static void Assign(NativeBlock2* e, NativeBlock2* i)
+		public unsafe static void Assign(ModelAllocator* e, ModelAllocator* i)
 		{
 			// Copies the block at i into e; both pointers must be valid.
 			Module1.GetAllocator(e, i);
