@@ -28,17 +28,7 @@ internal partial class Module1
     [return: MarshalAs(UnmanagedType.U1)]
     internal static unsafe bool PolygonsNotEqual(GroupEntry* self, GroupEntry* rhs)
     {
-        int num;
-        if (!PolygonsEqual(self, rhs))
-        {
-            num = 1;
-        }
-        else
-        {
-            num = 0;
-        }
-        bool result = num != 0;
-        return result;
+        return !PolygonsEqual(self, rhs);
     }
     /// <summary>
     /// Applies the matrix to every polygon in place and returns self, so calls can be chained. An
@@ -251,13 +241,11 @@ internal partial class Module1
     /// </summary>
     internal static unsafe int PolylineCount(GroupMeta* self)
     {
-        int result = (int)GetLineSegmentListSize((LineSegmentVector*)self);
-        return result;
+        return (int)GetLineSegmentListSize((LineSegmentVector*)self);
     }
     internal static unsafe int PolylinePointCount(GroupMeta* self)
     {
-        int result = (int)GetLineSegmentListSize((LineSegmentVector*)self);
-        return result;
+        return (int)GetLineSegmentListSize((LineSegmentVector*)self);
     }
     internal static unsafe void AddSegment(GroupMeta* self, LineSegment* segment)
     {
@@ -328,17 +316,7 @@ internal partial class Module1
     [return: MarshalAs(UnmanagedType.U1)]
     internal static unsafe bool PolylinesNotEqual(GroupMeta* self, GroupMeta* rhs)
     {
-        int num;
-        if (!PolylinesEqual(self, rhs))
-        {
-            num = 1;
-        }
-        else
-        {
-            num = 0;
-        }
-        bool result = num != 0;
-        return result;
+        return !PolylinesEqual(self, rhs);
     }
     internal static unsafe GroupMeta* ApplyPolylineMatrix(GroupMeta* self, RMatrix* matrix)
     {
@@ -532,13 +510,11 @@ internal partial class Module1
     /// </summary>
     internal static unsafe int FaceSetCount(PolygonInfo* self)
     {
-        int result = (int)GetFaceSetListSize((FaceSetVector*)self);
-        return result;
+        return (int)GetFaceSetListSize((FaceSetVector*)self);
     }
     internal static unsafe int FaceSetSize(PolygonInfo* self)
     {
-        int result = (int)GetFaceSetListSize((FaceSetVector*)self);
-        return result;
+        return (int)GetFaceSetListSize((FaceSetVector*)self);
     }
     internal static unsafe void SetFaceSetData(PolygonInfo* self, IndexedFaceSet* faceSet)
     {
@@ -600,17 +576,7 @@ internal partial class Module1
     [return: MarshalAs(UnmanagedType.U1)]
     internal static unsafe bool FaceSetsNotEqual(PolygonInfo* self, PolygonInfo* rhs)
     {
-        int num;
-        if (!FaceSetsEqual(self, rhs))
-        {
-            num = 1;
-        }
-        else
-        {
-            num = 0;
-        }
-        bool result = num != 0;
-        return result;
+        return !FaceSetsEqual(self, rhs);
     }
     internal static unsafe PolygonInfo* ApplyFaceSetMatrix(PolygonInfo* self, RMatrix* matrix)
     {
@@ -887,8 +853,7 @@ internal partial class Module1
     /// </summary>
     internal static unsafe Vector* AllocateVectors(VectorAllocator* self, ulong _Count)
     {
-        Vector* result = AllocateVectorArray(_Count, 0L);
-        return result;
+        return AllocateVectorArray(_Count, 0L);
     }
     internal static unsafe void FreeTexMapBuffer(TexMapAllocator* self, TexMap* _Ptr, ulong count)
     {
@@ -899,23 +864,12 @@ internal partial class Module1
     /// </summary>
     internal static unsafe TexMap* AllocateTexMaps(TexMapAllocator* self, ulong _Count)
     {
-        TexMap* result = AllocateTexMapArray(_Count, 0L);
-        return result;
+        return AllocateTexMapArray(_Count, 0L);
     }
     [return: MarshalAs(UnmanagedType.U1)]
     internal static unsafe bool IsFaceSetEmpty(FaceSetVector* self)
     {
-        int num;
-        if (GetFaceSetListSize(self) == 0UL)
-        {
-            num = 1;
-        }
-        else
-        {
-            num = 0;
-        }
-        bool result = num != 0;
-        return result;
+        return GetFaceSetListSize(self) == 0UL;
     }
     internal static unsafe NativeThunk9* ClearJlBuffer(NativeThunk9* self)
     {
@@ -927,19 +881,9 @@ internal partial class Module1
         return self;
     }
     [return: MarshalAs(UnmanagedType.U1)]
-    internal static unsafe bool IsPointBufferEmpty(PolygonVector* self)
+    internal static unsafe bool IsPolygonListEmpty(PolygonVector* self)
     {
-        int num;
-        if (GetPolygonListSize(self) == 0UL)
-        {
-            num = 1;
-        }
-        else
-        {
-            num = 0;
-        }
-        bool result = num != 0;
-        return result;
+        return GetPolygonListSize(self) == 0UL;
     }
     internal static unsafe NativeThunk10* ClearJpBuffer(NativeThunk10* self)
     {

@@ -3,116 +3,62 @@ internal partial class Module1
     [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
     internal static bool IsDllMainReasonSet()
     {
-        int reasonSet;
-        if (__native_dllmain_reason == uint.MaxValue)
-        {
-            reasonSet = 0;
-        }
-        else
-        {
-            reasonSet = 1;
-        }
-        return (byte)reasonSet != 0;
+        return __native_dllmain_reason != uint.MaxValue;
     }
 
     [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
     internal static bool IsDllMainProcessAttach()
     {
-        return (byte)(__native_dllmain_reason == 1u ? 1 : 0) != 0;
+        return __native_dllmain_reason == 1u;
     }
 
     [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
     internal static bool IsDllMainProcessDetach()
     {
-        return (byte)(__native_dllmain_reason == 0u ? 1 : 0) != 0;
+        return __native_dllmain_reason == 0u;
     }
 
     [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
     internal static bool IsVcclrReasonSet()
     {
-        int reasonSet;
-        if (__native_vcclrit_reason == uint.MaxValue)
-        {
-            reasonSet = 0;
-        }
-        else
-        {
-            reasonSet = 1;
-        }
-        return (byte)reasonSet != 0;
+        return __native_vcclrit_reason != uint.MaxValue;
     }
 
     [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
     internal static bool IsDllMainReasonOther()
     {
-        int result;
-        int dllMainSet;
+        bool result;
         if (__native_dllmain_reason == uint.MaxValue)
         {
-            dllMainSet = 0;
+            result = true;
         }
         else
         {
-            dllMainSet = 1;
-        }
-        if ((byte)dllMainSet == 0)
-        {
-            result = 1;
-        }
-        else
-        {
-            int vcclrSet;
-            if (__native_vcclrit_reason == uint.MaxValue)
+            if (__native_vcclrit_reason != uint.MaxValue)
             {
-                vcclrSet = 0;
+                result = true;
             }
             else
             {
-                vcclrSet = 1;
-            }
-            if ((byte)vcclrSet != 0)
-            {
-                result = 1;
-            }
-            else
-            {
-                int otherReason;
-                if ((byte)(__native_dllmain_reason == 1u ? 1 : 0) == 0 && (byte)(__native_dllmain_reason == 0u ? 1 : 0) == 0)
-                {
-                    otherReason = 1;
-                }
-                else
-                {
-                    otherReason = 0;
-                }
-                result = otherReason;
+                result = __native_dllmain_reason != 1u && __native_dllmain_reason != 0u;
             }
         }
-        return (byte)result != 0;
+        return result;
     }
 
     internal unsafe static int KeepCookieAlive(void* cookie)
     {
-        System.GC.KeepAlive((object)int.MaxValue);
+        System.GC.KeepAlive(int.MaxValue);
         return 0;
     }
 
     [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
     internal static bool NeedsStartupCleanup()
     {
-        int needsCleanup;
-        if ((HasPerProcessInit() && !perProcessInitialized) || (HasNativeInit() && !nativeInitialized && __native_startup_state == __enative_startup_state.__uninitialized))
-        {
-            // Cleanup is needed when a per-process init exists but has not run, or a native init
-            // exists, has not run and native startup is still uninitialized. Either unfinished
-            // start-up counts on its own.
-            needsCleanup = 1;
-        }
-        else
-        {
-            needsCleanup = 0;
-        }
-        return (byte)needsCleanup != 0;
+        // Cleanup is needed when a per-process init exists but has not run, or a native init
+        // exists, has not run and native startup is still uninitialized. Either unfinished
+        // start-up counts on its own.
+        return (HasPerProcessInit() && !perProcessInitialized) || (HasNativeInit() && !nativeInitialized && __native_startup_state == __enative_startup_state.__uninitialized);
     }
 
     [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
@@ -209,7 +155,7 @@ internal partial class Module1
             // The app exit callback runs before the default domain is uninitialized, so its
             // handlers still have a live domain.
             _app_exit_callback();
-            if ((byte)(isLastDomain ? 1 : 0) != 0)
+            if (isLastDomain)
             {
                 UninitializeDefaultDomain();
             }
@@ -225,7 +171,7 @@ internal partial class Module1
             // This is the same decrement as on unload, because the count was already raised before
             // the failing step. Without it domainCount would stay one too high and the last domain
             // would never uninitialize the default domain.
-            bool isLastDomain = (byte)(System.Threading.Interlocked.Decrement(ref domainCount) == 0 ? 1 : 0) != 0;
+            bool isLastDomain = System.Threading.Interlocked.Decrement(ref domainCount) == 0;
             InvokeAppExitCallback();
             if (isLastDomain)
             {
@@ -386,7 +332,7 @@ internal partial class Module1
         }
         finally
         {
-            if ((byte)((flagSet ? 1 : 0) != 0 ? 1 : 0) != 0)
+            if (flagSet)
             {
                 ExitStlLock(flag);
             }
@@ -400,8 +346,7 @@ internal partial class Module1
         {
             delete(_this);
         }
-        void* result = _this;
-        return result;
+        return _this;
     }
 
     [System.Runtime.CompilerServices.SpecialName]
@@ -433,16 +378,7 @@ internal partial class Module1
     [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
     internal static bool HasStoredValue()
     {
-        int hasValue;
-        if (LoadStoredValue() == null)
-        {
-            hasValue = 0;
-        }
-        else
-        {
-            hasValue = 1;
-        }
-        return (byte)hasValue != 0;
+        return LoadStoredValue() != null;
     }
 
     [System.Diagnostics.DebuggerStepThrough]
@@ -605,14 +541,12 @@ internal partial class Module1
         {
             delete(_this);
         }
-        void* result = _this;
-        return result;
+        return _this;
     }
 
     internal unsafe static HologramFieldLib.SceneComponent** GetSceneComponents(std.SceneComponentMutableIterator* _this)
     {
-        HologramFieldLib.SceneComponent** result = GetSceneIteratorPointer((std.SceneComponentIterator*)_this);
-        return result;
+        return GetSceneIteratorPointer((std.SceneComponentIterator*)_this);
     }
 
     internal unsafe static std.ModelIterator* InitContainerBase(std.ModelIterator* _this)
@@ -623,24 +557,13 @@ internal partial class Module1
 
     internal unsafe static D3DModel** GetModelsStorage(std.ModelIterator* _this)
     {
-        D3DModel** result = GetModelIteratorPointer((std.ModelConstIterator*)_this);
-        return result;
+        return GetModelIteratorPointer((std.ModelConstIterator*)_this);
     }
 
     [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
     internal unsafe static bool IsDifferentPosition(std.ModelConstIterator* _this, std.ModelConstIterator* _Right)
     {
-        int different;
-        if (!ModelIteratorsEqual(_this, _Right))
-        {
-            different = 1;
-        }
-        else
-        {
-            different = 0;
-        }
-        bool result = different != 0;
-        return result;
+        return !ModelIteratorsEqual(_this, _Right);
     }
 
     internal unsafe static void ResetEmptyList(std.EmptyList* _this)
@@ -651,8 +574,7 @@ internal partial class Module1
     internal unsafe static std.SceneComponentMutableIterator* AdvanceSceneComponentIterator(std.SceneComponentMutableIterator* _this)
     {
         IncrementSceneIterator((std.SceneComponentIterator*)_this);
-        std.SceneComponentMutableIterator* result = _this;
-        return result;
+        return _this;
     }
 
     internal unsafe static std.ModelAllocator* GetAllocator(std.ModelAllocator* _this)
@@ -668,7 +590,7 @@ internal partial class Module1
 
     internal unsafe static void DeallocateModels(std.ModelAllocator* _this, D3DModel** _Ptr, ulong _Count)
     {
-        delete((void*)_Ptr);
+        delete(_Ptr);
     }
 
     internal unsafe static std.ModelIterator* InitContainerBase(std.ModelIterator* _this, D3DModel** _First, std._Container_base_aux* _Pvector)
@@ -680,8 +602,7 @@ internal partial class Module1
     internal unsafe static std.ModelIterator* AdvanceModelIterator(std.ModelIterator* _this)
     {
         IncrementModelIterator((std.ModelConstIterator*)_this);
-        std.ModelIterator* result = _this;
-        return result;
+        return _this;
     }
 
     internal unsafe static std.ModelIteratorHolder* ResetModelIteratorHolder(std.ModelIteratorHolder* _this)
@@ -698,15 +619,13 @@ internal partial class Module1
 
     internal unsafe static D3DModel** AllocateModels(std.ModelAllocator* _this, ulong _Count)
     {
-        D3DModel** result = AllocateModelArray(_Count, 0L);
-        return result;
+        return AllocateModelArray(_Count, 0L);
     }
 
     internal unsafe static std.ModelIterator* OffsetIterator(std.ModelIterator* _this, long _Off)
     {
         OffsetModelIterator((std.ModelConstIterator*)_this, _Off);
-        std.ModelIterator* result = _this;
-        return result;
+        return _this;
     }
 
     internal unsafe static ulong GetMaxSize(std.ModelAllocator* _this)
@@ -733,14 +652,12 @@ internal partial class Module1
 
     internal unsafe static D3DModel** GetUncheckedBase(D3DModel*** _It)
     {
-        D3DModel** result = GetUncheckedBase(_It, default(std._Unchanged_checked_iterator_base_type_tag));
-        return result;
+        return GetUncheckedBase(_It, default(std._Unchanged_checked_iterator_base_type_tag));
     }
 
     internal unsafe static std.random_access_iterator_tag* GetRandomAccessTag(std.random_access_iterator_tag* __retval, D3DModel*** _First, D3DModel*** _Last)
     {
-        std.random_access_iterator_tag* result = __retval;
-        return result;
+        return __retval;
     }
 
     internal unsafe static std._Scalar_ptr_iterator_tag GetScalarPtrTag(D3DModel*** _Out, D3DModel*** _Other)
@@ -768,20 +685,17 @@ internal partial class Module1
 
     internal unsafe static D3DModel** GetUncheckedBase(D3DModel*** _It, std._Unchanged_checked_iterator_base_type_tag _Tag)
     {
-        D3DModel** result = *_It;
-        return result;
+        return *_It;
     }
 
     internal unsafe static D3DModel** MoveModels(D3DModel** _First, D3DModel** _Last, D3DModel** _Dest, std.ModelAllocator* _Al, std._Undefined_move_tag _MoveTag, std._Range_checked_iterator_tag _RangeTag)
     {
-        D3DModel** result = MoveModelArray(_First, _Last, _Dest, _Al);
-        return result;
+        return MoveModelArray(_First, _Last, _Dest, _Al);
     }
 
     internal unsafe static std.random_access_iterator_tag* GetRandomAccessTagFor(std.random_access_iterator_tag* __retval, D3DModel*** _It)
     {
-        std.random_access_iterator_tag* result = __retval;
-        return result;
+        return __retval;
     }
 
     internal unsafe static std._Aux_cont* SetAuxContainer(std._Aux_cont* _this, std._Container_base_aux* _Pcont)
@@ -796,14 +710,12 @@ internal partial class Module1
 
     internal unsafe static std._Aux_cont* AllocateAuxCont(std.ContainerBase* _this, ulong _Count)
     {
-        std._Aux_cont* result = AllocateAuxContArray(_Count, 0L);
-        return result;
+        return AllocateAuxContArray(_Count, 0L);
     }
 
     internal unsafe static void* AllocatePlacement(ulong _Size, void* _Where)
     {
-        void* result = _Where;
-        return result;
+        return _Where;
     }
 
     internal unsafe static std._Container_base_aux* AssignContainerBase(std._Container_base_aux* _this)
@@ -813,7 +725,7 @@ internal partial class Module1
 
     internal unsafe static void DeallocateAuxCont(std.ContainerBase* _this, std._Aux_cont* _Ptr, ulong _Count)
     {
-        delete((void*)_Ptr);
+        delete(_Ptr);
     }
 
     internal unsafe static void ResetContainerBase(std._Container_base_aux* _this)
@@ -822,59 +734,28 @@ internal partial class Module1
 
     internal unsafe static std._Container_base_aux* GetContainerBase(std._Aux_cont* _this)
     {
-        std._Container_base_aux* result = *(std._Container_base_aux**)_this;
-        return result;
+        return *(std._Container_base_aux**)_this;
     }
 
     [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
     internal unsafe static bool HasIteratorBase(std._Iterator_base_aux* _this)
     {
-        int hasContainer;
         // A zero first field means the iterator is attached to no container.
-        if (*(long*)_this != 0L)
-        {
-            hasContainer = 1;
-        }
-        else
-        {
-            hasContainer = 0;
-        }
-        bool result = hasContainer != 0;
-        return result;
+        return *(long*)_this != 0L;
     }
 
     [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
     internal unsafe static bool IteratorsEqual(std._Iterator_base_aux* _this, std._Iterator_base_aux* _Other)
     {
-        int equal;
         // Two iterators are equal when their first fields hold the same container pointer. Their
         // positions are not compared here.
-        if (*(long*)_this == *(long*)_Other)
-        {
-            equal = 1;
-        }
-        else
-        {
-            equal = 0;
-        }
-        bool result = equal != 0;
-        return result;
+        return *(long*)_this == *(long*)_Other;
     }
 
     [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
     internal unsafe static bool IsDifferentSceneComponent(std.SceneComponentIterator* _this, std.SceneComponentIterator* _Right)
     {
-        int different;
-        if (!SceneIteratorsEqual(_this, _Right))
-        {
-            different = 1;
-        }
-        else
-        {
-            different = 0;
-        }
-        bool result = different != 0;
-        return result;
+        return !SceneIteratorsEqual(_this, _Right);
     }
 
     internal unsafe static std._Iterator_base_aux* ResetIteratorBaseAux(std._Iterator_base_aux* _this)
@@ -912,14 +793,12 @@ internal partial class Module1
 
     internal static float sin(float _X)
     {
-        float result = sinf(_X);
-        return result;
+        return sinf(_X);
     }
 
     internal static float cos(float _X)
     {
-        float result = cosf(_X);
-        return result;
+        return cosf(_X);
     }
 
     internal unsafe static D3DXMATRIX* AssignMatrix(D3DXMATRIX* _this)
@@ -935,8 +814,7 @@ internal partial class Module1
 
     internal static float tan(float _X)
     {
-        float result = tanf(_X);
-        return result;
+        return tanf(_X);
     }
 
     internal unsafe static void* DeleteMaterialComponent(HologramFieldLib.MaterialComponent* _this, uint __flags)
@@ -946,8 +824,7 @@ internal partial class Module1
         {
             delete(_this);
         }
-        void* result = _this;
-        return result;
+        return _this;
     }
 
     internal unsafe static void* DeleteD3DScene(D3DScene* _this, uint __flags)
@@ -957,14 +834,12 @@ internal partial class Module1
         {
             delete(_this);
         }
-        void* result = _this;
-        return result;
+        return _this;
     }
 
     internal unsafe static HologramFieldLib.TextureImage** GetTextureImages(std.TextureImageMutableIterator* _this)
     {
-        HologramFieldLib.TextureImage** result = GetTextureIteratorPointer((std.TextureImageIterator*)_this);
-        return result;
+        return GetTextureIteratorPointer((std.TextureImageIterator*)_this);
     }
 
     internal unsafe static std.SceneComponentMutableIterator* ClearSceneComponents(std.SceneComponentMutableIterator* _this)
@@ -975,35 +850,30 @@ internal partial class Module1
 
     internal unsafe static long GetIteratorDistance(std.SceneComponentMutableIterator* _this, std.SceneComponentIterator* _Right)
     {
-        long result = GetSceneIteratorDistance((std.SceneComponentIterator*)_this, _Right);
-        return result;
+        return GetSceneIteratorDistance((std.SceneComponentIterator*)_this, _Right);
     }
 
     internal unsafe static HologramFieldLib.MaterialComponent** GetMaterialComponents(std.MaterialComponentMutableIterator* _this)
     {
-        HologramFieldLib.MaterialComponent** result = GetMaterialIteratorPointer((std.MaterialComponentIterator*)_this);
-        return result;
+        return GetMaterialIteratorPointer((std.MaterialComponentIterator*)_this);
     }
 
     internal unsafe static std.TextureImageMutableIterator* AdvanceTextureImageIterator(std.TextureImageMutableIterator* _this)
     {
         IncrementTextureIterator((std.TextureImageIterator*)_this);
-        std.TextureImageMutableIterator* result = _this;
-        return result;
+        return _this;
     }
 
     internal unsafe static std.SceneComponentMutableIterator* OffsetSceneIterator(std.SceneComponentMutableIterator* _this, long _Off)
     {
         OffsetSceneIteratorCore((std.SceneComponentIterator*)_this, _Off);
-        std.SceneComponentMutableIterator* result = _this;
-        return result;
+        return _this;
     }
 
     internal unsafe static std.MaterialComponentMutableIterator* AdvanceMaterialComponentIterator(std.MaterialComponentMutableIterator* _this)
     {
         IncrementMaterialIterator((std.MaterialComponentIterator*)_this);
-        std.MaterialComponentMutableIterator* result = _this;
-        return result;
+        return _this;
     }
 
     internal unsafe static void CleanupWaveField(HologramFieldLib.WaveFieldComponent* _this)
@@ -1018,8 +888,7 @@ internal partial class Module1
         {
             delete(_this);
         }
-        void* result = _this;
-        return result;
+        return _this;
     }
 
     internal unsafe static void* DeletePolygonMeshComponent(HologramFieldLib.PolygonMeshComponent* _this, uint __flags)
@@ -1029,8 +898,7 @@ internal partial class Module1
         {
             delete(_this);
         }
-        void* result = _this;
-        return result;
+        return _this;
     }
 
     internal unsafe static void CleanupPicture(HologramFieldLib.PictureComponent* _this)
@@ -1045,37 +913,32 @@ internal partial class Module1
         {
             delete(_this);
         }
-        void* result = _this;
-        return result;
+        return _this;
     }
 
     internal unsafe static HologramFieldLib.WaveFieldComponent* AssignWaveFieldComponent(HologramFieldLib.WaveFieldComponent* _this, HologramFieldLib.WaveFieldComponent* _Right)
     {
         AssignSceneComponent((HologramFieldLib.SceneComponent*)_this, (HologramFieldLib.SceneComponent*)_Right);
-        HologramFieldLib.WaveFieldComponent* result = _this;
-        return result;
+        return _this;
     }
 
     internal unsafe static WaveFieldLib.RMatrix* CreateRotationZMatrix(double tz)
     {
         // The Z rotation uses the negated angle. A call with 0.5 builds the matrix for −0.5, so
         // the turn runs opposite to the sign given.
-        WaveFieldLib.RMatrix* result = CreateRotationAboutZ(-tz);
-        return result;
+        return CreateRotationAboutZ(-tz);
     }
 
     internal unsafe static WaveFieldLib.RMatrix* CreateRotationYMatrix(double ty)
     {
         // The Y angle is negated before it is passed on, as for Z.
-        WaveFieldLib.RMatrix* result = CreateRotationAboutY(-ty);
-        return result;
+        return CreateRotationAboutY(-ty);
     }
 
     internal unsafe static WaveFieldLib.RMatrix* CreateRotationXMatrix(double tx)
     {
         // The X angle is negated before it is passed on, as for Z.
-        WaveFieldLib.RMatrix* result = CreateRotationAboutX(-tx);
-        return result;
+        return CreateRotationAboutX(-tx);
     }
 
     internal unsafe static WaveFieldLib.StopWatch* ResetStopWatch(WaveFieldLib.StopWatch* _this)
@@ -1086,8 +949,7 @@ internal partial class Module1
 
     internal unsafe static std.random_access_iterator_tag* GetTextureRandomAccessTag(std.random_access_iterator_tag* __retval, HologramFieldLib.TextureImage*** _First, HologramFieldLib.TextureImage*** _Last)
     {
-        std.random_access_iterator_tag* result = __retval;
-        return result;
+        return __retval;
     }
 
     internal unsafe static void FinalizeTextureRange(HologramFieldLib.TextureImage** _First, HologramFieldLib.TextureImage** _Last, TextureImageAllocator* _Al, std._Scalar_ptr_iterator_tag _Tag)
@@ -1096,7 +958,7 @@ internal partial class Module1
 
     internal unsafe static void DeallocateTextureImages(TextureImageAllocator* _this, HologramFieldLib.TextureImage** _Ptr, ulong _Count)
     {
-        delete((void*)_Ptr);
+        delete(_Ptr);
     }
 
     internal unsafe static ulong GetTextureMaxSize(TextureImageAllocator* _this)
@@ -1118,8 +980,7 @@ internal partial class Module1
 
     internal unsafe static HologramFieldLib.TextureImage** AllocateTextureImages(TextureImageAllocator* _this, ulong _Count)
     {
-        HologramFieldLib.TextureImage** result = AllocateTextureArray(_Count, 0L);
-        return result;
+        return AllocateTextureArray(_Count, 0L);
     }
 
     internal unsafe static std._Scalar_ptr_iterator_tag GetScalarTextureTag(HologramFieldLib.TextureImage*** _Out, HologramFieldLib.TextureImage*** _Other)
@@ -1131,30 +992,18 @@ internal partial class Module1
 
     internal unsafe static HologramFieldLib.TextureImage** GetUncheckedTextureBase(HologramFieldLib.TextureImage*** _It, std._Unchanged_checked_iterator_base_type_tag _Tag)
     {
-        HologramFieldLib.TextureImage** result = *_It;
-        return result;
+        return *_It;
     }
 
     internal unsafe static HologramFieldLib.TextureImage** GetUncheckedTextureBase(HologramFieldLib.TextureImage*** _It)
     {
-        HologramFieldLib.TextureImage** result = GetUncheckedTextureBase(_It, default(std._Unchanged_checked_iterator_base_type_tag));
-        return result;
+        return GetUncheckedTextureBase(_It, default(std._Unchanged_checked_iterator_base_type_tag));
     }
 
     [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
     internal unsafe static bool IsDifferentMaterial(std.MaterialComponentIterator* _this, std.MaterialComponentIterator* _Right)
     {
-        int different;
-        if (!MaterialIteratorsEqual(_this, _Right))
-        {
-            different = 1;
-        }
-        else
-        {
-            different = 0;
-        }
-        bool result = different != 0;
-        return result;
+        return !MaterialIteratorsEqual(_this, _Right);
     }
 
     internal unsafe static std.MaterialIteratorHolderBase* ResetMaterialIteratorBase(std.MaterialIteratorHolderBase* _this)
@@ -1178,17 +1027,7 @@ internal partial class Module1
     [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
     internal unsafe static bool IsDifferentTextureImage(std.TextureImageIterator* _this, std.TextureImageIterator* _Right)
     {
-        int different;
-        if (!TextureIteratorsEqual(_this, _Right))
-        {
-            different = 1;
-        }
-        else
-        {
-            different = 0;
-        }
-        bool result = different != 0;
-        return result;
+        return !TextureIteratorsEqual(_this, _Right);
     }
 
     internal unsafe static std.TextureIteratorHolderBase* ResetTextureIteratorBase(std.TextureIteratorHolderBase* _this)
@@ -1223,8 +1062,7 @@ internal partial class Module1
         {
             delete(_this);
         }
-        void* result = _this;
-        return result;
+        return _this;
     }
 
     internal unsafe static void LoadSceneFromFile(HologramFieldLib.SceneComponent* _this, sbyte* FilePath)
@@ -1242,8 +1080,7 @@ internal partial class Module1
         {
             delete(_this);
         }
-        void* result = _this;
-        return result;
+        return _this;
     }
 
     internal unsafe static PolygonSourceLib.GroupEntry* InitPolygonSource(PolygonSourceLib.GroupEntry* _this)
@@ -1264,14 +1101,12 @@ internal partial class Module1
     {
         // The size is narrowed to int, so a list holding more than int.MaxValue polygons would
         // give a wrong count.
-        int result = (int)GetPolygonListSize((std.PolygonVector*)_this);
-        return result;
+        return (int)GetPolygonListSize((std.PolygonVector*)_this);
     }
 
     internal unsafe static int GetPolygonCountChecked(PolygonSourceLib.GroupEntry* _this)
     {
-        int result = (int)GetPolygonListSize((std.PolygonVector*)_this);
-        return result;
+        return (int)GetPolygonListSize((std.PolygonVector*)_this);
     }
 
     internal unsafe static void AddPolygon(PolygonSourceLib.GroupEntry* _this, PolygonSourceLib.Polygon* _Val)
@@ -1295,8 +1130,7 @@ internal partial class Module1
             // returned so calls can be chained.
             ScalePointArray((WaveFieldLib.PointArray*)GetPolygonAt((std.PolygonVector*)_this, (ulong)index), rhs);
         }
-        PolygonSourceLib.GroupEntry* result = _this;
-        return result;
+        return _this;
     }
 
     internal unsafe static PolygonSourceLib.GroupEntry* TranslatePolygon(PolygonSourceLib.GroupEntry* _this, WaveFieldLib.Vector* rhs)
@@ -1307,8 +1141,7 @@ internal partial class Module1
             // source is returned for chaining.
             TranslatePointArray((WaveFieldLib.PointArray*)GetPolygonAt((std.PolygonVector*)_this, (ulong)index), rhs);
         }
-        PolygonSourceLib.GroupEntry* result = _this;
-        return result;
+        return _this;
     }
 
     internal unsafe static PolygonSourceLib.GroupEntry* MultiplyPointsByMatrix(PolygonSourceLib.GroupEntry* _this, WaveFieldLib.RMatrix* mat)
@@ -1319,7 +1152,6 @@ internal partial class Module1
             // matter because each one is handled on its own.
             MultiplyPointArray((WaveFieldLib.PointArray*)GetPolygonAt((std.PolygonVector*)_this, (ulong)index), mat);
         }
-        PolygonSourceLib.GroupEntry* result = _this;
-        return result;
+        return _this;
     }
 }
