@@ -16,8 +16,8 @@ internal partial class Module1
     internal static uint __native_vcclrit_reason = uint.MaxValue;
     internal static __enative_startup_state __native_startup_state;
     internal static bool perProcessInitialized, nativeInitialized, nativeInitializedFromConstructor;
-    internal static bool moduleReady, hasPendingState;
-    internal static int progressLimit, progressCount, domainCount, lockCount;
+    internal static bool moduleReady, isDefaultDomain;
+    internal static int domainUnloadEnabled, exitCallbackCalled, domainCount, lockCount;
     internal static CrtImplementationDetails.Progress.State currentState, nextState, finalState, previousState;
     internal static unsafe delegate*<void>* exitListBegin, exitListEnd, __onexitbegin_app_domain, __onexitend_app_domain;
     internal static ulong exitListSize, __exit_list_size_app_domain;
@@ -32,12 +32,12 @@ internal partial class Module1
 
     internal static unsafe void InitializeCore(CrtImplementationDetails.LanguageSupport* _this)
     {
-        hasPendingState = AppDomain.CurrentDomain.IsDefaultAppDomain();
-        moduleReady = hasPendingState;
-        if (NeedsStartupCleanup()) ReportAppDomainInitFailure(_this);
+        isDefaultDomain = AppDomain.CurrentDomain.IsDefaultAppDomain();
+        moduleReady = isDefaultDomain;
+        if (NeedsDefaultDomainInit()) InitializeDefaultAppDomain(_this);
         _initatexit_app_domain();
-        if (hasPendingState) _initatexit_m();
-        progressLimit = 1;
+        if (isDefaultDomain) _initatexit_m();
+        domainUnloadEnabled = 1;
         RegisterUnloadEvents(_this);
     }
 

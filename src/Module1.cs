@@ -53,11 +53,11 @@ internal partial class Module1
     }
 
     [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
-    internal static bool NeedsStartupCleanup()
+    internal static bool NeedsDefaultDomainInit()
     {
-        // Cleanup is needed when a per-process init exists but has not run, or a native init
-        // exists, has not run and native startup is still uninitialized. Either unfinished
-        // start-up counts on its own.
+        // The default domain still needs initialising when a per-process init exists but has not
+        // run, or a native init exists, has not run and native startup is still uninitialized.
+        // Either unfinished start-up counts on its own.
         return (HasPerProcessInit() && !perProcessInitialized) || (HasNativeInit() && !nativeInitialized && __native_startup_state == __enative_startup_state.__uninitialized);
     }
 
@@ -69,17 +69,17 @@ internal partial class Module1
 
     internal static void ResetDomainUnloadFlag()
     {
-        progressLimit = 0;
+        domainUnloadEnabled = 0;
     }
 
     internal static void ResetExitCallbackFlag()
     {
-        progressCount = 0;
+        exitCallbackCalled = 0;
     }
 
-    internal static void ResetPendingStateFlag()
+    internal static void ResetDefaultDomainFlag()
     {
-        hasPendingState = false;
+        isDefaultDomain = false;
     }
 
     internal static void ResetCurrentState()
@@ -102,7 +102,7 @@ internal partial class Module1
         previousState = CrtImplementationDetails.Progress.State.Uninitialized;
     }
 
-    internal unsafe static void ReportAppDomainInitFailure(CrtImplementationDetails.LanguageSupport* _this)
+    internal unsafe static void InitializeDefaultAppDomain(CrtImplementationDetails.LanguageSupport* _this)
     {
         SetGCHandleTarget((Slot*)_this, "The C++ module failed to load while attempting to initialize the default appdomain.\n");
         InitializeDefaultDomain();
@@ -132,7 +132,7 @@ internal partial class Module1
         {
             _cexit();
             // Native startup goes back to uninitialized after _cexit so that a new start-up sees a
-            // fresh state and NeedsStartupCleanup reports it correctly.
+            // fresh state and NeedsDefaultDomainInit reports it correctly.
             __native_startup_state = __enative_startup_state.__uninitialized;
             nativeInitializedFromConstructor = false;
         }
@@ -144,10 +144,10 @@ internal partial class Module1
     [System.Runtime.ConstrainedExecution.PrePrepareMethod]
     internal static void OnDomainUnload(object source, System.EventArgs arguments)
     {
-        // Two gates apply here. A zero progressLimit turns the unload handler into a no-op, and
-        // the exchange on progressCount lets only the first caller through, so the callback runs
-        // at most once even if the unload event fires again.
-        if (progressLimit != 0 && System.Threading.Interlocked.Exchange(ref progressCount, 1) == 0)
+        // Two gates apply here. A zero domainUnloadEnabled turns the unload handler into a no-op,
+        // and the exchange on exitCallbackCalled lets only the first caller through, so the
+        // callback runs at most once even if the unload event fires again.
+        if (domainUnloadEnabled != 0 && System.Threading.Interlocked.Exchange(ref exitCallbackCalled, 1) == 0)
         {
             // The decrement pairs with the increment in InitializeLanguageSupport. Only the caller
             // that brings domainCount to zero tears down the default domain.

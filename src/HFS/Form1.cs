@@ -121,7 +121,7 @@ namespace HFS
             if (Component->type == (int)COMPONENT_TYPE.DIM3) Own = ((PolygonMeshComponent*)Component)->shading;
             return new ObjectData(SceneUtil.GetString(Component->name), Component->type, 0,
                 Component->posX * 1e3, Component->posY * 1e3, Component->posZ * 1e3,
-                false, Component->rateX, 0, Component->sizeX * Component->rateX * 1e3,
+                false, Component->rateX, (int)AXIS.X, Component->sizeX * Component->rateX * 1e3,
                 SceneUtil.GetString(Component->fileName), Component->fileType,
                 Own.type, Own.lightX, Own.lightY, Own.lightZ, Own.envRate, Own.gamma);
         }
@@ -143,7 +143,7 @@ namespace HFS
             Component->posY = Data.PositionY * 1e-3;
             Component->posZ = Data.PositionZ * 1e-3;
             Size = Data.SizeRateEnable ? Data.SizeRate * HoloField->nx * HoloField->px : Data.SelectSize * 1e-3;
-            Rate = Data.SelectSizeAxis == 1 ? Component->sizeY : (Data.SelectSizeAxis == 2 ? Component->sizeZ : Component->sizeX);
+            Rate = Data.SelectSizeAxis == (int)AXIS.Y ? Component->sizeY : (Data.SelectSizeAxis == (int)AXIS.Z ? Component->sizeZ : Component->sizeX);
             Rate = Rate > 0 ? Size / Rate : 1;
             Component->rateX = Component->rateY = Component->rateZ = Rate;
             if (Data.Type == (int)COMPONENT_TYPE.DIM3)

@@ -423,7 +423,7 @@ namespace HologramFieldLib
                 for (int i = 0; i < g.Nx; i++)
                 {
                     double x = g.X(i), y = g.Y(j), phase;
-                    if (refwave.Type == 0) phase = k * (x * Math.Sin(refwave.DegX * Math.PI / 180) + y * Math.Sin(refwave.DegY * Math.PI / 180));
+                    if (refwave.Type == (int)REF_TYPE.FLAT) phase = k * (x * Math.Sin(refwave.DegX * Math.PI / 180) + y * Math.Sin(refwave.DegY * Math.PI / 180));
                     else phase = k * Math.Sqrt(Math.Pow(x - refwave.PositionX, 2) + Math.Pow(y - refwave.PositionY, 2) + Math.Pow(refwave.PositionZ, 2));
                     fringe[j * g.Nx + i] = (field[j * g.Nx + i] * Complex.FromPolarCoordinates(1, -phase)).Real;
                 }
