@@ -21,7 +21,7 @@ internal partial class Module1
     internal static CrtImplementationDetails.Progress.State currentState, nextState, finalState, previousState;
     internal static unsafe delegate*<void>* exitListBegin, exitListEnd, __onexitbegin_app_domain, __onexitend_app_domain;
     internal static ulong exitListSize, __exit_list_size_app_domain;
-    internal static long fiberPointer;
+    internal static long storedHandle;
     internal static unsafe std._Fac_node* facetListHead;
     static readonly long pointerCookie = DateTime.Now.Ticks;
     static readonly object[] stlLocks = { new object(), new object(), new object(), new object() };
@@ -135,26 +135,26 @@ internal partial class Module1
 
     internal static void StoreValue(object value)
     {
-        if (fiberPointer == 0L)
+        if (storedHandle == 0L)
         {
-            fiberPointer = (long)GCHandle.ToIntPtr(GCHandle.Alloc(value));
+            storedHandle = (long)GCHandle.ToIntPtr(GCHandle.Alloc(value));
         }
         else
         {
-            GCHandle handle = GCHandle.FromIntPtr(new IntPtr(fiberPointer));
+            GCHandle handle = GCHandle.FromIntPtr(new IntPtr(storedHandle));
             handle.Target = value;
         }
     }
 
     internal static object LoadStoredValue()
     {
-        return fiberPointer == 0L ? null : GCHandle.FromIntPtr(new IntPtr(fiberPointer)).Target;
+        return storedHandle == 0L ? null : GCHandle.FromIntPtr(new IntPtr(storedHandle)).Target;
     }
 
     internal static void ClearStoredValue()
     {
-        if (fiberPointer != 0L) GCHandle.FromIntPtr(new IntPtr(fiberPointer)).Free();
-        fiberPointer = 0L;
+        if (storedHandle != 0L) GCHandle.FromIntPtr(new IntPtr(storedHandle)).Free();
+        storedHandle = 0L;
     }
 
     // Acquire and release STL lock number kind (0 is the locale lock).

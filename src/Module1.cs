@@ -255,7 +255,7 @@ internal partial class Module1
     {
         // The handle starts with a null target; SetGCHandleTarget fills it in later. Its raw value
         // is stored in the first eight bytes of the slot.
-        System.IntPtr target = (nint)System.Runtime.InteropServices.GCHandle.Alloc((object)null);
+        System.IntPtr target = (nint)System.Runtime.InteropServices.GCHandle.Alloc(null);
         *(long*)_this = (long)target.ToPointer();
         return _this;
     }
@@ -359,9 +359,9 @@ internal partial class Module1
     internal unsafe static System.ValueType GetStoredValue()
     {
         // A zero pointer means nothing is stored, and the method returns null.
-        if (0L != (long)(sbyte*)fiberPointer)
+        if (storedHandle != 0L)
         {
-            System.IntPtr value = new System.IntPtr(fiberPointer);
+            System.IntPtr value = new System.IntPtr(storedHandle);
             return (System.ValueType)System.Runtime.InteropServices.GCHandle.FromIntPtr(value);
         }
         return null;
@@ -370,7 +370,7 @@ internal partial class Module1
     [System.Diagnostics.DebuggerStepThrough]
     internal unsafe static void SetStoredValue(object value)
     {
-        fiberPointer = 0L;
+        storedHandle = 0L;
         StoreValue(value);
     }
 
@@ -389,7 +389,7 @@ internal partial class Module1
         if (!HasStoredValue())
         {
             object obj = new object();
-            fiberPointer = 0L;
+            storedHandle = 0L;
             StoreValue(obj);
             lockCount = 0;
         }
@@ -531,7 +531,7 @@ internal partial class Module1
 
     internal unsafe static void SetSceneDevice(D3DScene* _this, IDirect3DDevice9** g_pDEV)
     {
-        *(long*)_this = (long)(sbyte*)g_pDEV;
+        *(long*)_this = (long)g_pDEV;
     }
 
     internal unsafe static void* DeleteD3DModel(D3DModel* _this, uint __flags)
@@ -700,7 +700,7 @@ internal partial class Module1
 
     internal unsafe static std._Aux_cont* SetAuxContainer(std._Aux_cont* _this, std._Container_base_aux* _Pcont)
     {
-        *(long*)_this = (long)(sbyte*)_Pcont;
+        *(long*)_this = (long)_Pcont;
         return _this;
     }
 
